@@ -1,0 +1,11 @@
+namespace LoadCalc
+{
+	/// <summary>
+	/// Outcome of a load check.
+	/// </summary>
+	public enum CheckType
+	{
+		NotApproved = 0,
+		Warning = 1
+	}
+}
