@@ -6,6 +6,12 @@ namespace LoadCalc
 	public enum CheckType
 	{
 		NotApproved = 0,
-		Warning = 1
+		Warning = 1,
+		CheckReorient = NotApproved,
+		CheckReorientWarning = Warning,
+		ErrorCheck = NotApproved,
+		WarningCheck = Warning,
+		Max = NotApproved,
+		Ok = Warning
 	}
 }
