@@ -2,6 +2,10 @@ using System;
 
 namespace LORVIRO.Drawing.Chart
 {
+	public enum ChartTypes {Line, BarChart, XYScatter, XYScatterLine}
+
+	public enum Line_ChartTypes {Normal}
+
 	/// <summary>
 	/// The chart kind defaults to Line. The line sub-type keeps its enum default.
 	/// </summary>

@@ -3,6 +3,8 @@ using System.Drawing.Drawing2D;
 
 namespace LORVIRO.Drawing.Chart
 {
+	public enum PreferedChartTypes {Line, Points, Bar}
+
 	/// <summary>
 	/// One data series: its values, optional X values, drawing style and the value range seen so
 	/// far.
