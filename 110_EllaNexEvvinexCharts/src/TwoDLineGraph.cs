@@ -38,6 +38,37 @@ namespace EllaNex.EvvinexCharts
 		byte LegAlpha;
 		Color LegColor;
 
+		public TwoDLineGraph()
+		{
+			XPoints = new ArrayList();
+			YSeries = new ArrayList();
+			AutoScale = true;
+			BackGround = Color.White;
+			AxesColor = Color.Black;
+			TitColor = Color.Black;
+			SubTitColor = Color.Gray;
+			LegColor = Color.White;
+			LegAlpha = 255;
+			LegSizeX = 150F;
+			LP = LegendPosition.NE;
+			GraphTitle = GraphSubTitle = GraphXAxisLabel = GraphYAxisLabel = "";
+			TitleFont = new Font(FontFamily.GenericSansSerif.Name, 14);
+			TitFormat = new StringFormat(StringFormatFlags.NoWrap);
+			TitFormat.Alignment = StringAlignment.Center;
+			SubTitFormat = new StringFormat(TitFormat);
+			PointClicked = new double[2];
+		}
+
+		public void Paint(Graphics g)
+		{
+			g.Clear(BackGround);
+		}
+
+		public void MouseUp(int x, int y)
+		{
+			CoordLabelPoint = new Point(x, y);
+		}
+
 		/// <summary>
 		/// TwoDLineGraph SetXValues: Set x values of the graph.
 		/// </summary>

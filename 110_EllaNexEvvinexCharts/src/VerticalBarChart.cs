@@ -337,10 +337,10 @@ namespace EllaNex.EvvinexCharts
   /// <summary>
   /// Location Indicator for the Legend when DrawLegend = true
   /// </summary>
-  public enum LegendPosition{ North, NE, East, SE, South, SW, West, NW };
+  public enum LegendPosition{ North, NE, East, SE, South, SW, West, NW, RightTop = NE };
 
   /// <summary>
   /// Indicates the style of tickmark used to mark actual data points.
   /// </summary>
-  public enum TickMark {Dot, Plus, Cross, Triangle, Square, Caret, Bowtie, Diamond };
+  public enum TickMark {Dot, Plus, Cross, Triangle, Square, Caret, Bowtie, Diamond, none };
 }

@@ -52,6 +52,32 @@ namespace EllaNex.EvvinexCharts
 		private Color LegColor;
 		#endregion
 
+		public VerticalBarGraph()
+		{
+			XPoints = new ArrayList();
+			YSeries = new ArrayList();
+			CatXPoints = new ArrayList();
+			AutoScale = true;
+			BackGround = Color.White;
+			AxesColor = Color.Black;
+			TitColor = Color.Black;
+			SubTitColor = Color.Gray;
+			LegColor = Color.White;
+			LegAlpha = 255;
+			LegSizeX = 150F;
+			LP = LegendPosition.NE;
+			GraphTitle = GraphSubTitle = GraphXAxisLabel = GraphYAxisLabel = "";
+			TitleFont = new Font(FontFamily.GenericSansSerif.Name, 14);
+			TitFormat = new StringFormat(StringFormatFlags.NoWrap);
+			TitFormat.Alignment = StringAlignment.Center;
+			SubTitFormat = new StringFormat(TitFormat);
+		}
+
+		public void Paint(Graphics g)
+		{
+			g.Clear(BackGround);
+		}
+
 		#region SetXValues(double[] xPoints)
 		/// <summary>
 		/// Replaces the x values with a copy of the array. It appends a default text label for each
