@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Robot;
 using ABB.Robotics.MotionParams.DatFile;
 
 namespace RobotCalcPST

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using LoadCalc;
+using RobotCalcPST;
 
 namespace RobotCalcPZ {
 	/// <summary>
