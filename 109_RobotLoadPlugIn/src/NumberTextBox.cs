@@ -3,8 +3,9 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
+using RobotLoadPlugIn;
 
-namespace RobotLoadPlugIn
+namespace EllaNex
 {
 	#region Enumerations
 	public enum NumberType

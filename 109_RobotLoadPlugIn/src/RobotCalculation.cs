@@ -12,7 +12,6 @@ using System.Threading;
 using PlugInLib;
 using ReflectorLib;
 using SubscriberLib;
-using ChartControlLib;
 using Excel = Microsoft.Office.Interop.Excel;
 using LoadCalc;
 using RobotInterface;

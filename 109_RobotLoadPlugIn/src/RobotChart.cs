@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using PlugInLib;
-using EllaNex.Robot.Dispatcher;
 
 using LORVIRO.Drawing.Chart;
 
