@@ -223,6 +223,15 @@ namespace RobotLoadPlugIn
 
             // Subscribe to event, when Degrees are changed in DegreeSlider
             degSlider.PropertyChanged += new DegreeSlider.PropertyChangedEventHandler(DegreesChanged);
+
+            // The project details are joined like the load editors: an edit marks the text changed,
+            // and leaving the box stores it.
+            foreach (TextBox textBox in new TextBox[] { groupBoxProject.textBoxProjectName, groupBoxProject.textBoxStation, groupBoxProject.textBoxRobotSerialNumber,
+                groupBoxProject.textBoxProcessShop, groupBoxProject.textBoxEngineer, groupBoxProject.textBoxTelephone, groupBoxProject.textBoxEmail, groupBoxProject.textBoxRemarks })
+            {
+                textBox.TextChanged += new System.EventHandler(this.textBoxLoadName_TextChanged);
+                textBox.Validating += new System.ComponentModel.CancelEventHandler(this.ProjectDataChanged_Validating);
+            }
         }
         #endregion
 
@@ -1760,6 +1769,7 @@ namespace RobotLoadPlugIn
                 groupBoxTCP.Visible = false;
                 groupBoxTextData.Visible = false;
                 groupBoxWorkspace.Visible = false;
+                _textIsChanged = false;
                 break;
             }
         #endregion
