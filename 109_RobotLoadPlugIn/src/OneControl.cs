@@ -401,6 +401,9 @@ namespace RobotLoadPlugIn
             pout[7] = float.Parse(ratingXmlNode.Attributes[T4ofMax].Value) * 100;
             pout[8] = float.Parse(ratingXmlNode.Attributes[T3ofMax].Value) * 100;
             pout[9] = float.Parse(ratingXmlNode.Attributes[T2ofMax].Value) * 100;
+            verticalBarChart1.RemoveSeries("Route 1");
+            verticalBarChart1.AddSeries("Route 1", Color.Blue, Array.ConvertAll(pout, p => (double)p));
+            verticalBarChart1.Refresh();
 
             double[] x = new double[valXmlNodes.Count];
             double[] y = new double[valXmlNodes.Count];

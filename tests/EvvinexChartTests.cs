@@ -1,0 +1,100 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EllaNex.EvvinexCharts;
+using Xunit;
+
+namespace RobotLoad.Tests
+{
+	// x 0/150/300 over a 375x300 control: the plot runs from pixel 60 to 360, x = 60 + value, and
+	// its bottom (the value 0) is row 265. y 0/100/50: the middle point is the top of the plot and
+	// the last one lies half way down.
+	public class EvvinexChartTests
+	{
+		static readonly double[] X = { 0, 150, 300 }, Y = { 0, 100, 50 };
+
+		class ClickDiagram : LoadDiagramChart
+		{
+			public void Click(int x, int y, int upX, int upY)
+			{
+				OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+				OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, upX, upY, 0));
+			}
+		}
+
+		static Bitmap Paint(Control c)
+		{
+			c.Size = new Size(375, 300);
+			var b = new Bitmap(375, 300);
+			c.DrawToBitmap(b, new Rectangle(0, 0, 375, 300));
+			return b;
+		}
+
+		static int[] Rows(Bitmap b, int x, Color c) =>
+			Enumerable.Range(0, b.Height).Where(y => b.GetPixel(x, y).ToArgb() == c.ToArgb()).ToArray();
+
+		// Rows of the series colour in the columns of the three points: first at the bottom, the
+		// last half way between the first and the top one.
+		static void AssertPeakThenHalf(int bottom, int top, int half)
+		{
+			Assert.InRange(bottom, 263, 267);
+			Assert.True(top < 150, "top " + top);
+			Assert.InRange(half, (bottom + top) / 2 - 2, (bottom + top) / 2 + 2);
+		}
+
+		[Fact]
+		public void LineChartsDrawTheirSeriesWhereTheDataSays()
+		{
+			var line = new LineChart();
+			line.SetXValues(X);
+			line.AddSeries("a", Color.Blue, 1f, false, false, TickMark.none, Y);
+			var diagram = new LoadDiagramChart();
+			diagram.SetXValues(X);
+			diagram.AddSeries("a", Color.Blue, 1f, false, false, TickMark.none, Y);
+			diagram.SetCogValues(150, 50);
+			foreach (var b in new[] { Paint(line), Paint(diagram) })
+				AssertPeakThenHalf(Rows(b, 60, Color.Blue).Max(), Rows(b, 210, Color.Blue).Min(), (int)Rows(b, 360, Color.Blue).Average());
+			var d = Paint(diagram);
+			int cog = (Rows(d, 60, Color.Blue).Max() + Rows(d, 210, Color.Blue).Min()) / 2;
+			Assert.Equal(Color.Red.ToArgb(), d.GetPixel(210, cog).ToArgb());
+		}
+
+		[Fact]
+		public void ScatterAndBarChartsDrawTheirSeriesWhereTheDataSays()
+		{
+			var scatter = new ScatterChart();
+			scatter.SetXValues(X);
+			scatter.AddSeries("s", Color.Blue, 1f, TickMark.Square, Y);
+			var s = Paint(scatter);
+			AssertPeakThenHalf((int)Rows(s, 60, Color.Blue).Average(), (int)Rows(s, 210, Color.Blue).Average(), (int)Rows(s, 360, Color.Blue).Average());
+
+			// Three slots of 100 pixels; each bar stands on the zero line, its height in proportion.
+			var bar = new VerticalBarChart();
+			bar.SetXValues(new double[] { 0, 1, 2 });
+			bar.X_Categories = new[] { "A", "B", "C" };
+			bar.AddSeries("r", Color.Blue, Y);
+			var v = Paint(bar);
+			Assert.Empty(Rows(v, 110, Color.Blue));
+			int full = 265 - Rows(v, 210, Color.Blue).Min();
+			Assert.InRange(265 - Rows(v, 310, Color.Blue).Min(), full / 2 - 2, full / 2 + 2);
+		}
+
+		[Fact]
+		public void ClickOnTheLoadDiagramLabelsTheNearestPointInChartUnits()
+		{
+			var diagram = new ClickDiagram { DrawClicks = true };
+			diagram.SetXValues(X);
+			diagram.AddSeries("a", Color.Blue, 1f, false, false, TickMark.none, Y);
+			int top = Rows(Paint(diagram), 210, Color.Blue).Min();
+			Func<int> label = () => { var b = Paint(diagram); return Enumerable.Range(250, 60).Sum(x => Rows(b, x, Color.Blue).Count(y => y > 225 && y < 250)); };
+			Assert.Equal(0, label());
+
+			diagram.Click(215, top + 10, 250, 230);
+			var graph = typeof(LoadDiagramChart).GetField("line", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(diagram);
+			Assert.Equal(new double[] { 150, 100 }, (double[])graph.GetType().GetField("PointClicked", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph));
+			Assert.True(label() > 20, "no label where the mouse was released");
+		}
+	}
+}
