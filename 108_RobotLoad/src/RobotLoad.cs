@@ -858,7 +858,9 @@ namespace RobotLoad
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.RobotLoad_DragDrop);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.RobotLoad_Closing);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.RobotLoad_DragEnter);
-            this.Load += new System.EventHandler(this.RobotLoad_Load);
+            // Shown, not Load: only then do the plug-in windows have handles under Mono, and the tree
+            // view reports the selections of a batch run only with a handle.
+            this.Shown += new System.EventHandler(this.RobotLoad_Load);
             this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.PerformLayout();
             this.toolStripContainer1.ResumeLayout(false);
