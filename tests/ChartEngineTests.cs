@@ -83,5 +83,33 @@ namespace RobotLoad.Tests
 			Assert.InRange(dot.Top + dot.Height / 2 - line.Bottom, -2, 2);
 			Assert.InRange(line.Width * 10 / 6, 150, 300);
 		}
+
+		[Fact]
+		public void RobotChartPlotsEachReflectedLoadCalcResult()
+		{
+			using (var window = new RobotLoadPlugIn.RobotChart())
+			{
+				var reflector = new ReflectorLib.Reflector();
+				window.SetReflector(reflector);
+				var line = (ChartControl)window.Controls.Find("chartControlLine", false)[0];
+				var bar = (ChartControl)window.Controls.Find("chartControlBar", false)[0];
+				foreach (var deg in new[] { "", "30" })
+				{
+					reflector.ReflectMsg("MSGTYPE_LOADCALCRESULT", "<res><cog x='100' y='120'/><j56 j5='1' j6='1'/><serie><val x='0' y='300'/><val x='200' y='0'/></serie>"
+						+ "<rating THW='0.5' CoGZ='0.1' CoGL='0.2' Jz='0.3' Jxy='0.4' T6='1.2' T5='0.6' T4='0.7' T3='0.8' T2='0.9'/>"
+						+ "<wristdown deg='" + deg + "'/><palletizer pz='False'/><message res='OK' msg=''/></res>");
+					Assert.Equal(deg == "" ? ChartTypes.XYScatter : ChartTypes.XYScatterLine, line.ChartType.Type);
+					Assert.Equal(2, line.SourceData.Series.Count);
+				}
+				Assert.Equal("Load Diagram Wrist Down", line.ChartOptions.ChartTitle);
+				Assert.Equal(new float[] { 0, 200 }, line.SourceData.Series[0].XValues);
+				// Drawn, only the 120 % bar (T6, the sixth) rises above the 100 % limit line.
+				bar.ChartOptions.ShowLegends = false;
+				var b = new ChartEngine().DrawChart(500, 180, bar);
+				var limit = Box(b, Color.RosyBrown);
+				Assert.True(Is(b, limit.Left + limit.Width * 5 / 9, limit.Top - 2, Color.DarkBlue));
+				Assert.False(Is(b, limit.Left + limit.Width * 4 / 9, limit.Top - 2, Color.DarkBlue));
+			}
+		}
 	}
 }
