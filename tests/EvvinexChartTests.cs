@@ -96,5 +96,21 @@ namespace RobotLoad.Tests
 			Assert.Equal(new double[] { 150, 100 }, (double[])graph.GetType().GetField("PointClicked", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph));
 			Assert.True(label() > 20, "no label where the mouse was released");
 		}
+
+		[Fact]
+		public void OneControlShowsTheCalculatedCogAndRatings()
+		{
+			var one = new RobotLoadPlugIn.OneControl();
+			one.OnReflectMsg("MSGTYPE_LOADCALCRESULT", "<res><cog x='150' y='50'/><j56 j5='0' j6='0'/><serie><val x='0' y='0'/><val x='150' y='100'/>"
+				+ "<val x='300' y='50'/></serie><rating THW='1' CoGZ='0.5' CoGL='0.25' Jz='0.25' Jxy='0.25' T6='0.25' T5='0.25' T4='0.25' T3='0.25' T2='0.25'/></res>");
+			Func<string, Bitmap> chart = n => Paint((Control)typeof(RobotLoadPlugIn.OneControl).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(one));
+			var d = chart("lineChart1");
+			Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(150, 120).Select(y => d.GetPixel(210, y).ToArgb()));
+			// Ten slots of 30 pixels: THW twice as tall as CoGZ, four times CoGL.
+			var v = chart("verticalBarChart1");
+			int thw = 265 - Rows(v, 75, Color.Blue).Min(), cogz = 265 - Rows(v, 105, Color.Blue).Min(), cogl = 265 - Rows(v, 135, Color.Blue).Min();
+			Assert.InRange(cogz * 2, thw - 3, thw + 3);
+			Assert.InRange(cogl * 4, thw - 5, thw + 5);
+		}
 	}
 }
