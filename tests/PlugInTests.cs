@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using LORVIRO.Drawing.Chart;
+using PlugInLib;
+using ReflectorLib;
+using RobotLoadPlugIn;
+using SubscriberLib;
+using Xunit;
+
+namespace RobotLoad.Tests
+{
+	// The plug-ins as the host joins them: SetReflector with one Reflector, then messages.
+	public class PlugInTests
+	{
+		const string Ws = "<?xml version='1.0' encoding='utf-8'?><xml><workspace name='/data/cell.rws'><project name='P1' station='ST1' " +
+			"robotserienumber='SN1' robotmodel='' eoatooling='' processshop='' engineer='' telephone='' email='' remarks=''>" +
+			"<robot name='SELVATEC140-6' file='{0}'></robot><loadcase name='LC1' wristdown=''>" +
+			"<load name='T' type='TOOL' mass='2' cgx='0' cgy='0' cgz='50' jx='0' jy='0' jz='0' />" +
+			"<load name='P' type='PAYLOAD' mass='1' cgx='0' cgy='0' cgz='100' jx='0' jy='0' jz='0' /></loadcase></project></workspace></xml>";
+
+		class Recorder : Subscriber
+		{
+			public readonly List<string> Log = new List<string>();
+			public void OnReflectMsg(string msgType, string msg) { Log.Add(msgType + ":" + msg); }
+			public string Last(string msgType) { return Log.FindLast(m => m.StartsWith(msgType + ":")).Substring(msgType.Length + 1); }
+			public XmlDocument Workspace() { var doc = new XmlDocument(); doc.LoadXml(Last("MSGTYPE_LOAD")); return doc; }
+		}
+
+		static Reflector Host(out Recorder recorder, params PlugIn[] plugIns)
+		{
+			var reflector = new Reflector();
+			foreach (var plugIn in plugIns)
+				plugIn.SetReflector(reflector);
+			reflector.Subscribe(recorder = new Recorder(), "MSGTYPE_ALL");
+			return reflector;
+		}
+
+		static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+
+		static void Raise(Control control, string name, EventArgs e) { typeof(Control).GetMethod("On" + name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e }); }
+
+		static void Click(PlugIn plugIn, string text)
+		{
+			foreach (ToolStripItem item in plugIn.MenuItems[0].DropDownItems)
+				if (item.Text == text)
+					item.PerformClick();
+		}
+
+		static int Count(XmlDocument doc, string xpath) { return doc.SelectNodes(xpath).Count; }
+
+		[Fact]
+		public void TreeAddsProjectLoadCaseAndLoadsAndDeletesProject()
+		{
+			var tree = new RobotTreeView();
+			tree.Show(); // the host shows the tree; its selection events need the window
+			var reflector = Host(out var rec, tree);
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, ""));
+			Assert.Equal(7, Get<ImageList>(tree, "imageList").Images.Count);
+
+			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0");
+			Click(tree, "Add &Project");
+			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0,1");
+			Click(tree, "Add Load&case");
+			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0,1,2");
+			Click(tree, "Add &Load");
+			Click(tree, "Add &Load");
+			var doc = rec.Workspace();
+			Assert.Equal(new[] { 2, 2 }, new[] { Count(doc, "//project"), Count(doc, "//project[2]/loadcase") });
+			Assert.Equal("TOOL PAYLOAD", doc.SelectSingleNode("//project[2]/loadcase[2]/load[1]/@type").Value + " " +
+				doc.SelectSingleNode("//project[2]/loadcase[2]/load[2]/@type").Value);
+			Assert.Equal("0,1,1,1", rec.Last("MSGTYPE_LOAD_SELECTED"));
+
+			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0,0");
+			Click(tree, "Delete &Project");
+			Assert.Equal("New Project", rec.Workspace().SelectSingleNode("//project/@name").Value);
+			tree.Dispose();
+		}
+
+		// The one-TOOL rule answers with a modal message box: close it when it shows.
+		static void DismissingBoxes(Action run)
+		{
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+			timer.Start();
+			try { run(); }
+			finally { timer.Dispose(); }
+		}
+
+		[Fact]
+		public void PropertiesStoreLoadAndProjectEditsAndKeepOneToolPerLoadCase()
+		{
+			var props = new RobotProperties();
+			var reflector = Host(out var rec, props);
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, ""));
+			reflector.ReflectMsg("MSGTYPE_LOAD_SELECTED", "0,0,0,1");
+			var mass = Get<TextBox>(props, "textBoxMass");
+			mass.Text = "3.5";
+			Raise(mass, "Validating", new CancelEventArgs());
+			Assert.Equal("3.5", rec.Workspace().SelectSingleNode("//load[@name='P']/@mass").Value);
+
+			var type = Get<ComboBox>(props, "comboBoxType");
+			type.SelectedIndex = 0;
+			var cancel = new CancelEventArgs();
+			DismissingBoxes(() => Raise(type, "Validating", cancel));
+			Assert.True(cancel.Cancel);
+			Assert.Equal("PAYLOAD", rec.Workspace().SelectSingleNode("//load[@name='P']/@type").Value);
+
+			reflector.ReflectMsg("MSGTYPE_PROJECT_SELECTED", "0,0");
+			var name = Get<TextBox>(Get<ProjectProperties>(props, "groupBoxProject"), "textBoxProjectName");
+			name.Text = "Cell 9";
+			Raise(name, "Validating", new CancelEventArgs());
+			Assert.Equal("Cell 9", rec.Workspace().SelectSingleNode("//project/@name").Value);
+			props.Dispose();
+		}
+
+		[Fact]
+		public void CalculateSendsResultLogsLineAndChartPlotsIt()
+		{
+			var calc = new RobotCalculation();
+			var chart = new RobotChart();
+			var reflector = Host(out var rec, calc, chart);
+			var outDir = Path.Combine(Path.GetTempPath(), "calc" + Guid.NewGuid().ToString("N"));
+			foreach (var setting in new[] { "MSGBOX=false", "OUTPUT=" + outDir, "LOGFILE=calc.log" })
+				reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", setting);
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, Path.Combine(OutFolder.Path, "ROBOTS", "140-6.rbt")));
+			reflector.ReflectMsg("MSGTYPE_LOADCASE_SELECTED", "0,0,0");
+			reflector.ReflectMsg("MSGTYPE_RUNCALCULATION", "");
+			reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", "LOGFILE=");
+
+			var result = rec.Log.FindLast(m => m.StartsWith("MSGTYPE_LOADCALC"));
+			Assert.Matches("^MSGTYPE_LOADCALC(RESULT|ERROR|WARNING):<res><projectdata name='P1' station='ST1' ", result);
+			Assert.Contains("<id robot='SELVATEC140-6' project='P1' loadcase='LC1'></id><wristdown deg=''></wristdown><palletizer pz='False'>", result);
+			var lines = File.ReadAllLines(Path.Combine(outDir, "calc.log"));
+			Assert.Equal(2, lines.Length);
+			Assert.Matches("^(Passed|NotApproved|Marginal)\tcell.rws\tST1\tLC1\tSELVATEC140-6\tSN1\t", lines[1]);
+
+			var serie = new XmlDocument();
+			serie.LoadXml(result.Substring(result.IndexOf(':') + 1));
+			var line = Get<ChartControl>(chart, "chartControlLine").SourceData.Series;
+			Assert.Equal(serie.SelectNodes("//serie/val").Count, line[0].XValues.Length);
+			Assert.Equal(2, Get<ChartControl>(chart, "chartControlBar").SourceData.Series.Count);
+			Directory.Delete(outDir, true);
+			chart.Dispose();
+		}
+	}
+}
