@@ -81,11 +81,20 @@ namespace RobotLoad.Tests
 			tree.Dispose();
 		}
 
-		// The one-TOOL rule answers with a modal message box: close it when it shows.
-		static void DismissingBoxes(Action run)
+		// Answers OK to the modal message box or file dialog that the run shows.
+		static void AnsweringOk(Action run)
 		{
 			var timer = new Timer { Interval = 200 };
-			timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+			timer.Tick += (s, e) =>
+			{
+				Button ok = null;
+				foreach (Form f in Application.OpenForms)
+					if (f.Modal)
+						foreach (Control c in f.Controls)
+							if (c is Button && (c.Text == "OK" || c.Text == "Save" || c.Text == "Open"))
+								ok = (Button)c;
+				ok?.PerformClick();
+			};
 			timer.Start();
 			try { run(); }
 			finally { timer.Dispose(); }
@@ -106,7 +115,7 @@ namespace RobotLoad.Tests
 			var type = Get<ComboBox>(props, "comboBoxType");
 			type.SelectedIndex = 0;
 			var cancel = new CancelEventArgs();
-			DismissingBoxes(() => Raise(type, "Validating", cancel));
+			AnsweringOk(() => Raise(type, "Validating", cancel));
 			Assert.True(cancel.Cancel);
 			Assert.Equal("PAYLOAD", rec.Workspace().SelectSingleNode("//load[@name='P']/@type").Value);
 
@@ -146,6 +155,69 @@ namespace RobotLoad.Tests
 			Assert.Equal(2, Get<ChartControl>(chart, "chartControlBar").SourceData.Series.Count);
 			Directory.Delete(outDir, true);
 			chart.Dispose();
+		}
+
+		[Fact]
+		public void ExportedProjectsImportIntoAnotherWorkspace()
+		{
+			var export = new RobotExport();
+			var reflector = Host(out var rec, export);
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, ""));
+			reflector.ReflectMsg("MSGTYPE_WORKSPACE_SELECTED", "0");
+			var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rpj");
+			Get<SaveFileDialog>(export, "saveFileDialog").FileName = file;
+			AnsweringOk(() => Click(export, "Export &Projects"));
+
+			var other = new RobotImport();
+			reflector = Host(out rec, other);
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, "").Replace("P1", "Q1"));
+			reflector.ReflectMsg("MSGTYPE_WORKSPACE_SELECTED", "0");
+			Get<OpenFileDialog>(other, "openFileDialog").FileName = file;
+			AnsweringOk(() => Click(other, "Import &Projects"));
+			var doc = rec.Workspace();
+			Assert.Equal("Q1 P1", doc.SelectSingleNode("//project[1]/@name").Value + " " + doc.SelectSingleNode("//project[2]/@name").Value);
+			Assert.Equal(2, Count(doc, "//project[2]/loadcase/load"));
+			File.Delete(file);
+		}
+
+		[Fact]
+		public void LoggerListsEveryMessage()
+		{
+			var logger = new RobotMsgLogger();
+			var reflector = Host(out var rec, logger);
+			reflector.ReflectMsg("MSGTYPE_NEWDATA", "");
+			reflector.ReflectMsg("MSGTYPE_PROJECT_SELECTED", "0,1");
+			Assert.EndsWith("MSGTYPE_NEWDATA   \nMSGTYPE_PROJECT_SELECTED   0,1\n", Get<TextBox>(logger, "textBoxLogg").Text.Replace("\r", ""));
+		}
+
+		[Fact]
+		public void CoordinateHelpShowsThePictureOfTheLoadType()
+		{
+			var help = new RobotCoordHelp();
+			var reflector = Host(out var rec, help);
+			Func<string, bool> shown = name => Get<PictureBox>(help, "pictureBox" + name).Visible;
+			reflector.ReflectMsg("MSGTYPE_COORDINATESYSTEM_HELP", "3");
+			Assert.Equal(new[] { true, true, false }, new[] { help.Visible, shown("LowerArm"), shown("Tool") });
+			reflector.ReflectMsg("MSGTYPE_COORDINATESYSTEM_SHOW", "0");
+			Assert.Equal(new[] { false, true }, new[] { shown("LowerArm"), shown("Tool") });
+			reflector.ReflectMsg("MSGTYPE_PROJECT_SELECTED", "0,0");
+			Assert.False(help.Visible);
+			help.Dispose();
+		}
+
+		[Fact]
+		public void EveryPlugInWindowConstructsWithItsResources()
+		{
+			foreach (var type in typeof(RobotTreeView).Assembly.GetTypes())
+				if (typeof(PlugIn).IsAssignableFrom(type))
+					((Form)Activator.CreateInstance(type)).Dispose();
+			// The About box is filled from its resources when the Help menu opens it.
+			var about = new RobotAbout();
+			var box = new RobotAbout();
+			typeof(RobotAbout).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(RobotAbout), typeof(string) }, null)
+				.Invoke(about, new object[] { box, "1.0" });
+			Assert.Equal(new System.Drawing.Size(413, 314), Get<PictureBox>(box, "pictureBoxAbout").Image.Size);
+			Assert.NotEmpty(Get<Label>(box, "label1").Text);
 		}
 	}
 }
