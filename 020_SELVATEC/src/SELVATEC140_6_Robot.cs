@@ -8,7 +8,7 @@ namespace SELVATEC
 
         public SELVATEC140_6_Robot()
         {
-            ((Robot)this)._rbInfo = "SELVATEC140-6";
+            _rbInfo = "SELVATEC140-6";
 
 
             RbtDa.L_tilthus = 0.065;

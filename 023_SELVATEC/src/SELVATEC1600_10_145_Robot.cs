@@ -1,6 +1,5 @@
 namespace SELVATEC
 {
-	using Robot;
 	using RobotInterface;
 	using RobotCalc;
 

@@ -15,7 +15,7 @@ namespace SELVATEC
 		/// </summary>
 		public SELVATEC6640_210_255_Robot() : base()
 		{
-			((RobotInterface.Robot)this)._rbInfo = "SELVATEC6640-210/2.55";
+			_rbInfo = "SELVATEC6640-210/2.55";
 
 			// ************************************
 			// *** AXIS 5 - TILT DATA

@@ -5,7 +5,7 @@ namespace SELVATEC {
 	/// Parameter set for one robot model; every value is written into RbtDa by the constructor, so
 	/// the base calculation reads only this data.
 	/// </summary>
-	public class SELVATEC6640_235_255_Robot : RobotCalc.RobotCalc {
+	public class SELVATEC6640_235_255_Robot : global::RobotCalc.RobotCalc {
 
 		public SELVATEC6640_235_255_Robot () {
 

@@ -1,6 +1,4 @@
 using RobotCalc;
-using RobotData;
-using RobotDataHandler;
 namespace SELVATEC
 {
 /// <summary>

@@ -8,7 +8,7 @@ namespace SELVATEC
 	{
 		public SELVATEC8700_550_420_Robot() : base()
 		{
-			((Robot)this)._rbInfo = "SELVATEC 8700-550/4.2";
+			_rbInfo = "SELVATEC 8700-550/4.2";
 
 			// Calculated constants for robot. To be set here.
 			RbtDa.L_tilthus = 0.31;
