@@ -81,25 +81,6 @@ namespace RobotLoad.Tests
 			tree.Dispose();
 		}
 
-		// Answers OK to the modal message box or file dialog that the run shows.
-		static void AnsweringOk(Action run)
-		{
-			var timer = new Timer { Interval = 200 };
-			timer.Tick += (s, e) =>
-			{
-				Button ok = null;
-				foreach (Form f in Application.OpenForms)
-					if (f.Modal)
-						foreach (Control c in f.Controls)
-							if (c is Button && (c.Text == "OK" || c.Text == "Save" || c.Text == "Open"))
-								ok = (Button)c;
-				ok?.PerformClick();
-			};
-			timer.Start();
-			try { run(); }
-			finally { timer.Dispose(); }
-		}
-
 		[Fact]
 		public void PropertiesStoreLoadAndProjectEditsAndKeepOneToolPerLoadCase()
 		{
@@ -115,7 +96,7 @@ namespace RobotLoad.Tests
 			var type = Get<ComboBox>(props, "comboBoxType");
 			type.SelectedIndex = 0;
 			var cancel = new CancelEventArgs();
-			AnsweringOk(() => Raise(type, "Validating", cancel));
+			Dialogs.Answering(() => Raise(type, "Validating", cancel));
 			Assert.True(cancel.Cancel);
 			Assert.Equal("PAYLOAD", rec.Workspace().SelectSingleNode("//load[@name='P']/@type").Value);
 
@@ -166,14 +147,14 @@ namespace RobotLoad.Tests
 			reflector.ReflectMsg("MSGTYPE_WORKSPACE_SELECTED", "0");
 			var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rpj");
 			Get<SaveFileDialog>(export, "saveFileDialog").FileName = file;
-			AnsweringOk(() => Click(export, "Export &Projects"));
+			Dialogs.Answering(() => Click(export, "Export &Projects"));
 
 			var other = new RobotImport();
 			reflector = Host(out rec, other);
 			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, "").Replace("P1", "Q1"));
 			reflector.ReflectMsg("MSGTYPE_WORKSPACE_SELECTED", "0");
 			Get<OpenFileDialog>(other, "openFileDialog").FileName = file;
-			AnsweringOk(() => Click(other, "Import &Projects"));
+			Dialogs.Answering(() => Click(other, "Import &Projects"));
 			var doc = rec.Workspace();
 			Assert.Equal("Q1 P1", doc.SelectSingleNode("//project[1]/@name").Value + " " + doc.SelectSingleNode("//project[2]/@name").Value);
 			Assert.Equal(2, Count(doc, "//project[2]/loadcase/load"));
