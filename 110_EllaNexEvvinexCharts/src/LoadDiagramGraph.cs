@@ -86,77 +86,23 @@ namespace EllaNex.EvvinexCharts {
 		/// legend and the label of the clicked point. Data map to pixels as in MouseDown.
 		/// </summary>
 		public void Paint(Graphics g) {
-			RectangleF r = g.VisibleClipBounds;
-			XMin = (int)r.Left; XMax = (int)r.Right; YMin = (int)r.Top; YMax = (int)r.Bottom;
-			g.FillRectangle(new SolidBrush(BackGround), r);
-			TitRectangle = new RectangleF(XMin, YMin + 5, XMax - XMin, TitFont.GetHeight(g));
-			SubTitRectangle = new RectangleF(XMin, TitRectangle.Bottom, XMax - XMin, SubTitFont.GetHeight(g));
-			g.DrawString(GraphTitle, TitFont, new SolidBrush(TitColor), TitRectangle, TitFormat);
-			g.DrawString(GraphSubTitle, SubTitFont, new SolidBrush(SubTitColor), SubTitRectangle, SubTitFormat);
-			GraphOrigin = new Point(XMin + 60, YMax - 35);
-			GraphExtent = new Point(XMax - 15, (int)SubTitRectangle.Bottom + 10);
-
-			SolidBrush ab = new SolidBrush(AxesColor);
-			Pen ap = new Pen(AxesColor);
-			Pen gp = new Pen(AxesColor);
-			gp.DashStyle = DashStyle.Dot;
-			StringFormat cf = new StringFormat(StringFormatFlags.NoWrap);
-			cf.Alignment = StringAlignment.Center;
-			cf.LineAlignment = StringAlignment.Center;
-			StringFormat rf = new StringFormat(cf);
-			rf.Alignment = StringAlignment.Far;
-			g.DrawString(GraphXAxisLabel, SubTitFont, ab, (GraphOrigin.X + GraphExtent.X) / 2F, YMax - 9F, cf);
-			GraphicsState gs = g.Save();
-			g.TranslateTransform(XMin + 9F, (GraphOrigin.Y + GraphExtent.Y) / 2F);
-			g.RotateTransform(-90F);
-			g.DrawString(GraphYAxisLabel, SubTitFont, ab, 0F, 0F, cf);
-			g.Restore(gs);
+			GraphPainter p = new GraphPainter(g, BackGround, SubTitFont, AxesColor);
+			XMin = p.Bounds.Left; XMax = p.Bounds.Right; YMin = p.Bounds.Top; YMax = p.Bounds.Bottom;
+			TitRectangle = p.Title(YMin + 5, GraphTitle, TitFont, TitColor, TitFormat);
+			SubTitRectangle = p.Title(TitRectangle.Bottom, GraphSubTitle, SubTitFont, SubTitColor, SubTitFormat);
+			p.Frame(SubTitRectangle.Bottom, GraphXAxisLabel, GraphYAxisLabel);
+			GraphOrigin = p.GraphOrigin;
+			GraphExtent = p.GraphExtent;
 
 			bool data = XPoints.Count > 1 && YSeries.Count > 0;
-			double sx = MaxXDraw > MinXDraw ? (GraphExtent.X - GraphOrigin.X) / (MaxXDraw - MinXDraw) : 0;
-			double sy = MaxYDraw > MinYDraw ? (GraphOrigin.Y - GraphExtent.Y) / (MaxYDraw - MinYDraw) : 0;
-			Func<double, float> PX = v => (float)((v - MinXDraw) * sx + GraphOrigin.X);
-			Func<double, float> PY = v => (float)(GraphOrigin.Y - (v - MinYDraw) * sy);
-			double x0 = Math.Min(Math.Max(0, MinXDraw), MaxXDraw), y0 = Math.Min(Math.Max(0, MinYDraw), MaxYDraw);
-			AxesOrigin = data ? new Point((int)Math.Round(PX(x0)), (int)Math.Round(PY(y0))) : GraphOrigin;
-			for (int t = AxesOrigin.X - (AxesOrigin.X - GraphOrigin.X) / 20 * 20; t <= GraphExtent.X; t += 20) {
-				if (Grid) g.DrawLine(gp, t, GraphOrigin.Y, t, GraphExtent.Y);
-				g.DrawLine(ap, t, AxesOrigin.Y, t, AxesOrigin.Y + 5);
-				if (data && (t - AxesOrigin.X) / 20 % 3 == 0)
-					g.DrawString((x0 + (t - AxesOrigin.X) / sx).ToString("G4"), SubTitFont, ab, t, GraphOrigin.Y + 12F, cf);
-			}
-			for (int t = AxesOrigin.Y + (GraphOrigin.Y - AxesOrigin.Y) / 20 * 20; t >= GraphExtent.Y; t -= 20) {
-				if (Grid) g.DrawLine(gp, GraphOrigin.X, t, GraphExtent.X, t);
-				g.DrawLine(ap, AxesOrigin.X - 5, t, AxesOrigin.X, t);
-				if (data && (AxesOrigin.Y - t) / 20 % 3 == 0)
-					g.DrawString((y0 + (AxesOrigin.Y - t) / sy).ToString("G4"), SubTitFont, ab, GraphOrigin.X - 7F, t, rf);
-			}
-			g.DrawLine(ap, GraphOrigin.X, AxesOrigin.Y, GraphExtent.X, AxesOrigin.Y);
-			g.DrawLine(ap, AxesOrigin.X, GraphOrigin.Y, AxesOrigin.X, GraphExtent.Y);
-
+			AxesOrigin = p.Scale(data, MinXDraw, MaxXDraw, MinYDraw, MaxYDraw);
+			p.XYAxes(Grid, data);
 			if (data) {
-				foreach (LineSeries ls in YSeries) {
-					if (ls.Data.Count != XPoints.Count) {
-						ShowSizeMismatch(ls.Name, g);
-						continue;
-					}
-					PointF[] pts = new PointF[ls.Data.Count];
-					for (int i=0;i<pts.Length;i++)
-						pts[i] = new PointF(PX((double)XPoints[i]), PY((double)ls.Data[i]));
-					Pen p = new Pen(ls.Color, ls.Thickness);
-					if (ls.DrawSpline) g.DrawCurve(p, pts);
-					else g.DrawLines(p, pts);
-					if (ls.DrawPoints)
-						foreach (PointF pt in pts) DrawTick(g, ls.Tick, ls.Color, ls.Thickness, pt.X, pt.Y);
-				}
-				g.FillEllipse(Brushes.Red, PX(cogX) - 4F, PY(cogY) - 4F, 8F, 8F);
+				p.Series(XPoints, YSeries, n => ShowSizeMismatch(n, g));
+				g.FillEllipse(Brushes.Red, p.PX(cogX) - 4F, p.PY(cogY) - 4F, 8F, 8F);
 			}
 			if (ShowLegend) PaintLegend(g);
-			if (DrawCoords && MouseClicked) {
-				g.DrawEllipse(new Pen(ClosestColor), (float)Coords[0] - 4F, (float)Coords[1] - 4F, 8F, 8F);
-				g.DrawString("(" + PointClicked[0].ToString("G4") + ", " + PointClicked[1].ToString("G4") + ")", 
-					SubTitFont, new SolidBrush(ClosestColor), CoordLabelPoint);
-			}
+			if (DrawCoords && MouseClicked) p.Clicked(ClosestColor, Coords, PointClicked, CoordLabelPoint);
 		}
 
 
@@ -165,42 +111,6 @@ namespace EllaNex.EvvinexCharts {
 		/// </summary>
 		public void MouseUp(int x, int y) {
 			CoordLabelPoint = new Point(x, y);
-		}
-
-
-		//Draw one data point in the series' tick style, sized as in the legend
-		private void DrawTick(Graphics g, TickMark tick, Color color, float width, float x, float y) {
-			SolidBrush b = new SolidBrush(color);
-			Pen p = new Pen(color, width);
-			switch (tick) {
-				case TickMark.Dot:
-					g.FillEllipse(b, x - 2.5F, y - 2.5F, 5F, 5F);
-					break;
-				case TickMark.Plus:
-					g.DrawLine(p, x, y - 3F, x, y + 3F);
-					g.DrawLine(p, x - 3F, y, x + 3F, y);
-					break;
-				case TickMark.Cross:
-					g.DrawLine(p, x - 3F, y - 3F, x + 3F, y + 3F);
-					g.DrawLine(p, x + 3F, y - 3F, x - 3F, y + 3F);
-					break;
-				case TickMark.Triangle:
-					g.FillPolygon(b, new PointF[] {new PointF(x, y - 3.5F), new PointF(x - 3.5F, y + 3.5F), new PointF(x + 3.5F, y + 3.5F)});
-					break;
-				case TickMark.Square:
-					g.FillRectangle(b, x - 2.25F, y - 2.25F, 4.5F, 4.5F);
-					break;
-				case TickMark.Caret:
-					g.DrawLine(p, x - 3F, y - 3F, x, y);
-					g.DrawLine(p, x, y, x + 3F, y - 3F);
-					break;
-				case TickMark.Bowtie:
-					g.FillPolygon(b, new PointF[] {new PointF(x, y - 4F), new PointF(x - 4F, y), new PointF(x + 4F, y), new PointF(x, y + 4F)});
-					break;
-				case TickMark.Diamond:
-					g.FillPolygon(b, new PointF[] {new PointF(x, y - 4F), new PointF(x - 4F, y), new PointF(x, y + 4F), new PointF(x + 4F, y)});
-					break;
-			}
 		}
 
 		/// <summary>

@@ -87,50 +87,26 @@ namespace EllaNex.EvvinexCharts
 		/// </summary>
 		public void Paint(Graphics g)
 		{
-			RectangleF r = g.VisibleClipBounds;
-			XMin = (int)r.Left; XMax = (int)r.Right; YMin = (int)r.Top; YMax = (int)r.Bottom;
-			g.FillRectangle(new SolidBrush(BackGround), r);
-			TitRectangle = new RectangleF(XMin, YMin + 5, XMax - XMin, TitFont.GetHeight(g));
-			SubTitRectangle = new RectangleF(XMin, TitRectangle.Bottom, XMax - XMin, SubTitFont.GetHeight(g));
-			g.DrawString(GraphTitle, TitFont, new SolidBrush(TitColor), TitRectangle, TitFormat);
-			g.DrawString(GraphSubTitle, SubTitFont, new SolidBrush(SubTitColor), SubTitRectangle, SubTitFormat);
-			GraphOrigin = new Point(XMin + 60, YMax - 35);
-			GraphExtent = new Point(XMax - 15, (int)SubTitRectangle.Bottom + 10);
-
-			SolidBrush ab = new SolidBrush(AxesColor);
-			Pen ap = new Pen(AxesColor);
-			Pen gp = new Pen(AxesColor);
-			gp.DashStyle = DashStyle.Dot;
-			StringFormat cf = new StringFormat(StringFormatFlags.NoWrap);
-			cf.Alignment = StringAlignment.Center;
-			cf.LineAlignment = StringAlignment.Center;
-			StringFormat rf = new StringFormat(cf);
-			rf.Alignment = StringAlignment.Far;
-			g.DrawString(GraphXAxisLabel, SubTitFont, ab, (GraphOrigin.X + GraphExtent.X) / 2f, YMax - 9f, cf);
-			GraphicsState gs = g.Save();
-			g.TranslateTransform(XMin + 9f, (GraphOrigin.Y + GraphExtent.Y) / 2f);
-			g.RotateTransform(-90f);
-			g.DrawString(GraphYAxisLabel, SubTitFont, ab, 0f, 0f, cf);
-			g.Restore(gs);
+			GraphPainter p = new GraphPainter(g, BackGround, SubTitFont, AxesColor);
+			XMin = p.Bounds.Left; XMax = p.Bounds.Right; YMin = p.Bounds.Top; YMax = p.Bounds.Bottom;
+			TitRectangle = p.Title(YMin + 5, GraphTitle, TitFont, TitColor, TitFormat);
+			SubTitRectangle = p.Title(TitRectangle.Bottom, GraphSubTitle, SubTitFont, SubTitColor, SubTitFormat);
+			p.Frame(SubTitRectangle.Bottom, GraphXAxisLabel, GraphYAxisLabel);
+			GraphOrigin = p.GraphOrigin;
+			GraphExtent = p.GraphExtent;
 
 			// Bars stand on zero, so the value range always takes zero in.
 			bool data = XPoints.Count > 0 && YSeries.Count > 0;
 			double lo = Math.Min(0, MinYDraw), hi = Math.Max(0, MaxYDraw);
-			double sy = hi > lo ? (GraphOrigin.Y - GraphExtent.Y) / (hi - lo) : 0;
-			AxesOrigin = data ? new Point(GraphOrigin.X, (int)Math.Round(GraphOrigin.Y + lo * sy)) : GraphOrigin;
-			for (int t = AxesOrigin.Y + (GraphOrigin.Y - AxesOrigin.Y) / 20 * 20; t >= GraphExtent.Y; t -= 20)
-			{
-				if (Grid) g.DrawLine(gp, GraphOrigin.X, t, GraphExtent.X, t);
-				g.DrawLine(ap, AxesOrigin.X - 5, t, AxesOrigin.X, t);
-				if (data && (AxesOrigin.Y - t) / 20 % 2 == 0)
-					g.DrawString(((AxesOrigin.Y - t) / sy).ToString("G4"), SubTitFont, ab, GraphOrigin.X - 7f, t, rf);
-			}
+			double sy = p.SY = hi > lo ? (GraphOrigin.Y - GraphExtent.Y) / (hi - lo) : 0;
+			AxesOrigin = p.AxesOrigin = data ? new Point(GraphOrigin.X, (int)Math.Round(GraphOrigin.Y + lo * sy)) : GraphOrigin;
+			p.YTicks(Grid, data, 2);
 			if (data)
 			{
 				float slot = (GraphExtent.X - GraphOrigin.X) / (float)XPoints.Count;
 				float bw = slot * 0.8f / YSeries.Count;
 				for (int i = 0; i < XPoints.Count; i++)
-					g.DrawString(i < CatXPoints.Count ? (string)CatXPoints[i] : "", SubTitFont, ab, GraphOrigin.X + (i + 0.5f) * slot, GraphOrigin.Y + 12f, cf);
+					p.Label(i < CatXPoints.Count ? (string)CatXPoints[i] : "", GraphOrigin.X + (i + 0.5f) * slot, GraphOrigin.Y + 12f);
 				for (int s = 0; s < YSeries.Count; s++)
 				{
 					BarSeries bs = (BarSeries)YSeries[s];
@@ -144,12 +120,11 @@ namespace EllaNex.EvvinexCharts
 						float top = (float)(AxesOrigin.Y - (double)bs.Data[i] * sy);
 						RectangleF bar = new RectangleF(GraphOrigin.X + i * slot + slot * 0.1f + s * bw, Math.Min(top, AxesOrigin.Y), bw, Math.Abs(top - AxesOrigin.Y));
 						g.FillRectangle(new SolidBrush(bs.Color), bar);
-						g.DrawRectangle(ap, bar.X, bar.Y, bar.Width, bar.Height);
+						g.DrawRectangle(p.AxesPen, bar.X, bar.Y, bar.Width, bar.Height);
 					}
 				}
 			}
-			g.DrawLine(ap, GraphOrigin.X, AxesOrigin.Y, GraphExtent.X, AxesOrigin.Y);
-			g.DrawLine(ap, AxesOrigin.X, GraphOrigin.Y, AxesOrigin.X, GraphExtent.Y);
+			p.DrawAxes();
 			if (ShowLegend) PaintLegend(g);
 		}
 		#endregion
