@@ -76,23 +76,13 @@ namespace RobotLoad.Tests
 		[Fact]
 		public void OpenFromRecentThenSaveKeepsTheWorkspaceAndListsTheFile()
 		{
-			var file = Path.Combine(NewFolder(), "cell.rws");
-			File.Copy(Example, file);
-			// The form reads Config.xml from Application.StartupPath, the test host's folder here: a
-			// config with one bare plug-in for the run.
-			var config = Path.Combine(Application.StartupPath, "Config.xml");
-			var plugIn = new Uri(Application.StartupPath + "/").MakeRelativeUri(new Uri(typeof(PlugInLib.PlugIn).Assembly.Location));
-			File.WriteAllText(config, "<Config><Plug-Ins name='RobotLoad' filetype='*.rws'><Plug-In Name='PlugInLib.PlugIn' Location='" + plugIn + "'/></Plug-Ins></Config>");
-			try
+			var file = CopyOfExample();
+			WithForm(form =>
 			{
-				using (var form = new global::RobotLoad.RobotLoad(new string[0]))
-				{
-					form.OpenMRUFile(file);
-					Assert.Equal(file, ((ToolStripMenuItem)Field(form, "menuItemRecent")).DropDownItems[0].ToolTipText);
-					((ToolStripMenuItem)Field(form, "menuItemSave")).PerformClick();
-				}
-			}
-			finally { File.Delete(config); }
+				form.OpenMRUFile(file);
+				Assert.Equal(file, Menu(form, "menuItemRecent").DropDownItems[0].ToolTipText);
+				Menu(form, "menuItemSave").PerformClick();
+			});
 			XmlDocument before = new XmlDocument(), after = new XmlDocument();
 			before.Load(Example);
 			after.Load(file);
@@ -102,20 +92,172 @@ namespace RobotLoad.Tests
 			Assert.Equal(before.OuterXml, after.OuterXml);
 		}
 
-		[Fact]
-		public void SettingsSavedInOneRunAreReadInTheNext()
+		static ToolStripMenuItem Menu(object form, string name) => (ToolStripMenuItem)Field(form, name);
+
+		// The form reads Config.xml from Application.StartupPath, the test host's folder here: a config
+		// for the run naming the given plug-ins of the loaded RobotLoadPlugIn.dll (a bare PlugIn if none).
+		static void WithForm(Action<global::RobotLoad.RobotLoad> run, params string[] plugIns)
 		{
-			var type = typeof(global::RobotLoad.RobotLoad).Assembly.GetType("RobotLoad.Properties.Settings");
-			var first = (ApplicationSettingsBase)Activator.CreateInstance(type);
-			first["WarningLevel"] = 0.8;
-			first["PayloadsInWristCoords"] = true;
-			first.Save();
-			var next = (ApplicationSettingsBase)Activator.CreateInstance(type);
+			var config = Path.Combine(Application.StartupPath, "Config.xml");
+			var dll = (plugIns.Length == 0 ? typeof(PlugInLib.PlugIn) : typeof(RobotLoadPlugIn.RobotTreeView)).Assembly.Location;
+			var location = new Uri(Application.StartupPath + "/").MakeRelativeUri(new Uri(dll));
+			File.WriteAllText(config, "<Config><Plug-Ins name='RobotLoad' filetype='*.rws'>" + string.Concat((plugIns.Length == 0 ? new[] { "PlugInLib.PlugIn" }
+				: plugIns.Select(p => "RobotLoadPlugIn." + p)).Select(p => "<Plug-In Name='" + p + "' Location='" + location + "'/>")) + "</Plug-Ins></Config>");
 			try
 			{
-				Assert.Equal((0.8, true), ((double)next["WarningLevel"], (bool)next["PayloadsInWristCoords"]));
+				// an unexpected error box is dismissed rather than left blocking the test
+				Dialogs.Answering(() =>
+				{
+					using (var form = new global::RobotLoad.RobotLoad(new string[0]))
+					{
+						form.Show();
+						Application.DoEvents();
+						run(form);
+					}
+				}, "OK");
 			}
-			finally { next.Reset(); }
+			finally { File.Delete(config); }
+		}
+
+		// The workspace tree's nodes, depth first.
+		static string Tree(Form form)
+		{
+			var tree = (TreeView)Field(form.MdiChildren.OfType<RobotLoadPlugIn.RobotTreeView>().Single(), "treeViewWorkspace");
+			Func<TreeNodeCollection, string> nodes = null;
+			nodes = c => string.Join(",", c.Cast<TreeNode>().Select(n => n.Text + (n.Nodes.Count > 0 ? "(" + nodes(n.Nodes) + ")" : "")));
+			return nodes(tree.Nodes);
+		}
+
+		static string CopyOfExample()
+		{
+			var file = Path.Combine(NewFolder(), "cell.rws");
+			File.Copy(Example, file);
+			return file;
+		}
+
+		[Fact]
+		public void StartShowsPlugInsAndSplashAndWindowsMenuTogglesAndArranges()
+		{
+			WithForm(form =>
+			{
+				var windows = Menu(form, "menuItemWindows").DropDownItems.Cast<ToolStripItem>().ToArray();
+				Assert.Equal(new[] { "&Arrange Windows", "&Properties", "&RobotWorkspace" }, windows.Select(i => i.Text));
+				Form props = form.MdiChildren.OfType<RobotLoadPlugIn.RobotProperties>().Single(), tree = form.MdiChildren.OfType<RobotLoadPlugIn.RobotTreeView>().Single();
+				var splash = form.MdiChildren.OfType<RobotLoadPlugIn.RobotSplash>().Single();
+				Assert.True(splash.Visible && props.Visible && tree.Visible);
+
+				windows[2].PerformClick();
+				Assert.False(tree.Visible);
+				windows[2].PerformClick();
+				Assert.True(tree.Visible);
+				tree.Location = new System.Drawing.Point(0, 0);
+				windows[0].PerformClick();
+				Assert.Equal((props.Right, props.Bottom), (tree.Right, tree.Top));
+
+				var watch = Stopwatch.StartNew();
+				while (!splash.IsDisposed && watch.Elapsed.TotalSeconds < 5)
+					Application.DoEvents();
+				Assert.True(splash.IsDisposed);
+			}, "RobotProperties", "RobotTreeView", "RobotSplash");
+		}
+
+		[Fact]
+		public void NewAsksToSaveTheOpenWorkspaceThenShowsAnUnsavedOne()
+		{
+			WithForm(form =>
+			{
+				form.OpenMRUFile(CopyOfExample());
+				Dialogs.Answering(() => Menu(form, "menuItemNew").PerformClick(), "No");
+				Assert.Equal("RobotWorkspace (unsaved)(New Project(choose robot,New Loadcase))", Tree(form));
+				Assert.True(Menu(form, "menuItemSave").Enabled);
+			}, "RobotTreeView");
+		}
+
+		[Fact]
+		public void CloseAndExitAskToSaveAndCancelKeepsTheWorkspace()
+		{
+			var file = CopyOfExample();
+			WithForm(form =>
+			{
+				form.OpenMRUFile(file);
+				var open = Tree(form);
+				Dialogs.Answering(() => Menu(form, "menuItemClose").PerformClick(), "Cancel");
+				Assert.Equal(open, Tree(form));
+				Dialogs.Answering(() => Menu(form, "menuItemClose").PerformClick(), "Yes");
+				Assert.Equal("", Tree(form));
+				var saved = new XmlDocument();
+				saved.Load(file);
+				Assert.Equal(file, saved.SelectSingleNode("//workspace/@name").Value);
+
+				Menu(form, "menuItemNew").PerformClick();
+				Dialogs.Answering(() => Menu(form, "menuItemExit").PerformClick(), "No");
+				Assert.True(form.IsDisposed);
+			}, "RobotTreeView");
+		}
+
+		[Fact]
+		public void CalculateFolderLogsAndSavesReportsWithTheDialogsProjectDetails()
+		{
+			string input = NewFolder(), output = NewFolder(), template = Path.Combine(Application.StartupPath, "Report.xlsx");
+			File.WriteAllText(Path.Combine(input, "cell.rws"), File.ReadAllText(Example)
+				.Replace("file=\"\"", "file=\"" + Path.Combine(OutFolder.Path, "ROBOTS", "1600-10-1.20.rbt") + "\""));
+			var copied = !File.Exists(template);
+			if (copied)
+				File.Copy(Path.Combine(OutFolder.Path, "Report.xlsx"), template);
+			// fills the dialog's fields as a user does, before WithForm's answerer presses its OK
+			EventHandler fill = (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<global::RobotLoad.CalculateFolder>().FirstOrDefault();
+				if (dialog == null || !dialog.Visible || dialog.projectProperties.Engineer != "")
+					return;
+				((TextBox)Field(dialog, "textBoxInput")).Text = input;
+				((TextBox)Field(dialog, "textBoxOutput")).Text = output;
+				dialog.projectProperties.Engineer = "Kim Lee";
+			};
+			Application.Idle += fill;
+			try
+			{
+				WithForm(form => Menu(form, "menuItemCalculate").PerformClick(), "RobotCalculation", "RobotTreeView", "RobotExcelPrint");
+			}
+			finally
+			{
+				Application.Idle -= fill;
+				if (copied)
+					File.Delete(template);
+			}
+
+			var log = File.ReadAllLines(Directory.GetFiles(output, "RobotLoad_Results_*.log").Single()).Skip(1).Select(l => l.Split('\t'));
+			Assert.Equal(new[] { "Passed Gripper 4 kg", "NotApproved Gripper with part 25 kg" }, log.Select(c => c[0] + " " + c[3]));
+			var report = Directory.GetFiles(Path.Combine(output, "Passed"), "*.xlsx").Single();
+			using (var book = new ClosedXML.Excel.XLWorkbook(report))
+				Assert.Contains("Kim Lee", book.Worksheets.SelectMany(w => w.CellsUsed()).Select(c => c.GetString()));
+			Assert.Single(Directory.GetFiles(Path.Combine(output, "NotApproved"), "*.xlsx"));
+		}
+
+		[Fact]
+		public void WarningLevelAndWristCoordinatesChangedInOneRunStartTheNext()
+		{
+			var settings = (ApplicationSettingsBase)typeof(global::RobotLoad.RobotLoad).Assembly
+				.GetType("RobotLoad.Properties.Settings").GetProperty("Default").GetValue(null);
+			try
+			{
+				WithForm(form =>
+				{
+					LoadCalc.NumberParse.WarningLevel = 0.8;
+					LoadCalc.LoadData.PayloadsInWristCoords = true;
+					form.Close();
+				});
+				settings.Reload(); // a new run reads the saved file
+				LoadCalc.NumberParse.WarningLevel = 0.95;
+				LoadCalc.LoadData.PayloadsInWristCoords = false;
+				WithForm(form => Assert.Equal((0.8, true), (LoadCalc.NumberParse.WarningLevel, LoadCalc.LoadData.PayloadsInWristCoords)));
+			}
+			finally
+			{
+				settings.Reset();
+				LoadCalc.NumberParse.WarningLevel = 0.95;
+				LoadCalc.LoadData.PayloadsInWristCoords = false;
+			}
 		}
 	}
 }
