@@ -204,24 +204,26 @@ namespace RobotLoad.Tests
 			var copied = !File.Exists(template);
 			if (copied)
 				File.Copy(Path.Combine(OutFolder.Path, "Report.xlsx"), template);
-			// fills the dialog's fields as a user does, before WithForm's answerer presses its OK
-			EventHandler fill = (s, e) =>
-			{
-				var dialog = Application.OpenForms.OfType<global::RobotLoad.CalculateFolder>().FirstOrDefault();
-				if (dialog == null || !dialog.Visible || dialog.projectProperties.Engineer != "")
-					return;
-				((TextBox)Field(dialog, "textBoxInput")).Text = input;
-				((TextBox)Field(dialog, "textBoxOutput")).Text = output;
-				dialog.projectProperties.Engineer = "Kim Lee";
-			};
-			Application.Idle += fill;
 			try
 			{
-				WithForm(form => Menu(form, "menuItemCalculate").PerformClick(), "RobotCalculation", "RobotTreeView", "RobotExcelPrint");
+				WithForm(form =>
+				{
+					// The main window is disabled as the dialog opens: its fields are filled then, as a
+					// user does, before WithForm's answerer presses its OK.
+					form.EnabledChanged += (s, e) =>
+					{
+						var dialog = (global::RobotLoad.CalculateFolder)Field(form, "fdlg");
+						if (dialog == null || form.Enabled)
+							return;
+						((TextBox)Field(dialog, "textBoxInput")).Text = input;
+						((TextBox)Field(dialog, "textBoxOutput")).Text = output;
+						dialog.projectProperties.Engineer = "Kim Lee";
+					};
+					Menu(form, "menuItemCalculate").PerformClick();
+				}, "RobotCalculation", "RobotTreeView", "RobotExcelPrint");
 			}
 			finally
 			{
-				Application.Idle -= fill;
 				if (copied)
 					File.Delete(template);
 			}
