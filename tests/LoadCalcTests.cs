@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Xml;
 using LoadCalc;
 using Xunit;
 
@@ -65,6 +67,48 @@ namespace RobotLoad.Tests
 			{
 				NumberParse.WarningLevel = saved;
 			}
+		}
+
+		[Fact]
+		public void EulerAnglesAndQuaternionsTurnIntoEachOther()
+		{
+			Assert.Equal("[30,20,10]", new EulerZYX(30, 20, 10).ToQuaternion().ToEulerZYX().ToString());
+			// At Y = +-90 only Z - X (or Z + X) counts; Z is set to 0.
+			Assert.Equal("[0,90,-10]", new EulerZYX(10, 90, 0).ToQuaternion().ToEulerZYX().ToString());
+			Assert.Equal("[0,-90,40]", new EulerZYX(10, -90, 30).ToQuaternion().ToEulerZYX().ToString());
+			Assert.Equal(new Quaternion(0, 0, 1, 0), new EulerZYX(0, 180, 0).ToQuaternion());
+			Assert.Equal(new Quaternion(0, 1, 0, 0), new EulerZYX(0, 0, 180).ToQuaternion());
+			Assert.Equal(new Quaternion(0, 0, 0, 1), new EulerZYX(180, 0, 0).ToQuaternion());
+			var z90 = new EulerZYX(90, 0, 0).ToQuaternion();
+			Assert.Equal(new Cartesian(0, 1, 0), z90.CartesianRotation(new Cartesian(1, 0, 0)));
+			Assert.Equal(new Quaternion(0, 0, 0, 1), z90.Multiply(z90));
+			// A full turn comes back with a positive scalar part.
+			Assert.Equal(new Quaternion(), new EulerZYX(180, 0, 0).ToQuaternion().Multiply(new EulerZYX(180, 0, 0).ToQuaternion()));
+		}
+
+		[Fact]
+		public void ToolPoseComesFromTheToolInMetresAndChainsPoses()
+		{
+			var doc = new XmlDocument();
+			doc.LoadXml("<l><load type='PAYLOAD' /><load type='TOOL' TCPx='100' TCPy='0,5' TCPz='200' TCPq1='0.5' TCPq2='0.5' TCPq3='0.5' TCPq4='0.5' /></l>");
+			var loads = doc.DocumentElement.ChildNodes;
+			var tool = new Pose(new Cartesian(0.1, 0.0005, 0.2), new Quaternion(0.5, 0.5, 0.5, 0.5));
+			Assert.Equal(tool, Pose.GetToolPose(loads, true));
+			Assert.Equal(tool, Pose.GetAddPose("PAYLOAD", loads));
+			Assert.Equal(new Pose(), Pose.GetAddPose("TOOL", loads));
+			var z90 = new Pose(new Cartesian(100, 0, 0), new EulerZYX(90, 0, 0).ToQuaternion());
+			var x10 = new Pose(new Cartesian(10, 0, 0), new Quaternion());
+			Assert.Equal(new Cartesian(100, 10, 0), z90.Multiply(x10).pos);
+			Assert.Equal(new Cartesian(110, 0, 0), x10.Multiply(z90).pos);
+		}
+
+		[Fact]
+		public void NumbersParseWithCommaOrPointAndFallBackToTheFirstNumber()
+		{
+			Assert.Equal(new[] { 1.5, 1.5, -25, 12.5, -7.25, 1.234, 0, 0 },
+				new[] { "1,5", "1.5", " -2.5e1 ", "12.5mm", "x-7,25y", "1,234.5", "abc", "" }.Select(NumberParse.Parse));
+			Assert.True(NumberParse.DistanceInside(1.0004, 1));
+			Assert.False(NumberParse.DistanceInside(1.0006, 1));
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -42,7 +43,7 @@ namespace RobotLoad.Tests
 
 		static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
 
-		static void Raise(Control control, string name, EventArgs e) { typeof(Control).GetMethod("On" + name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e }); }
+		static void Raise(Control control, string name, EventArgs e) { control.GetType().GetMethod("On" + name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e }); }
 
 		static void Click(PlugIn plugIn, string text)
 		{
@@ -82,6 +83,27 @@ namespace RobotLoad.Tests
 		}
 
 		[Fact]
+		public void TreeCopiesLoadCaseAndCalculatesTheCopy()
+		{
+			var tree = new RobotTreeView();
+			tree.Show();
+			var reflector = Host(out var rec, tree, new RobotCalculation());
+			reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", "MSGBOX=false");
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, Path.Combine(OutFolder.Path, "ROBOTS", "140-6.rbt")));
+			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0,0,1");
+			Click(tree, "Cop&y Loadcase");
+			var cases = rec.Workspace().SelectNodes("//loadcase");
+			Assert.Equal(2, cases.Count);
+			Assert.Equal(cases[0].OuterXml, cases[1].OuterXml);
+
+			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0,0,2");
+			Assert.Equal("0,0,1", rec.Last("MSGTYPE_LOADCASE_SELECTED"));
+			Click(tree, "&Calculate");
+			Assert.Contains("loadcase='LC1'", rec.Log.FindLast(m => m.StartsWith("MSGTYPE_LOADCALC")));
+			tree.Dispose();
+		}
+
+		[Fact]
 		public void PropertiesStoreLoadAndProjectEditsAndKeepOneToolPerLoadCase()
 		{
 			var props = new RobotProperties();
@@ -106,6 +128,59 @@ namespace RobotLoad.Tests
 			Raise(name, "Validating", new CancelEventArgs());
 			Assert.Equal("Cell 9", rec.Workspace().SelectSingleNode("//project/@name").Value);
 			props.Dispose();
+		}
+
+		[Fact]
+		public void PropertiesTakeAndGiveRapidAndArmLoadTextTcpAndWristDown()
+		{
+			var props = new RobotProperties();
+			var reflector = Host(out var rec, props);
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, ""));
+			Func<string, string> stored = xpath => rec.Workspace().SelectSingleNode(xpath).Value;
+			var text = Get<TextBox>(props, "textBoxTextData");
+			Action<string, string, string> paste = (load, from, rapid) =>
+			{
+				reflector.ReflectMsg("MSGTYPE_LOAD_SELECTED", load);
+				reflector.ReflectMsg("MSGTYPE_DATAFROMTEXT_SELECTED", from);
+				text.Text = rapid;
+				Raise(text, "Validating", new CancelEventArgs());
+			};
+			reflector.ReflectMsg("MSGTYPE_LOAD_SELECTED", "0,0,0,1");
+			reflector.ReflectMsg("MSGTYPE_DATAFROMTEXT_SELECTED", "LoadFromLoadData");
+			Assert.Equal("PERS loaddata P:=[1,[0,0,100],[1,0,0,0],0,0,0]", text.Text);
+			paste("0,0,0,1", "LoadFromArmLoad", "-name \"arm\" -mass 4.5 -mass_centre_x 0.01 -mass_centre_y 0 -mass_centre_z 0.2");
+			Assert.Equal("arm 4.5 10 200", stored("//load[2]/@name") + " " + stored("//load[2]/@mass") + " " + stored("//load[2]/@cgx") + " " + stored("//load[2]/@cgz"));
+			paste("0,0,0,0", "LoadFromToolData", "PERS tooldata gun:=[TRUE,[[160,20,281.75],[0,0,1,0]],[5,[0,8,71.25],[1,0,0,0],0.1,0.2,0.3]];");
+			Assert.Equal("gun 5 0.3 281.75 1", stored("//load[1]/@name") + " " + stored("//load[1]/@mass") + " " + stored("//load[1]/@jz") + " " + stored("//load[1]/@TCPz") + " " + stored("//load[1]/@TCPq3"));
+
+			// TCP as xyz with Euler ZYX angles: the quaternion of the angles is stored.
+			reflector.ReflectMsg("MSGTYPE_TCP_SELECTED", "0,0,0,0");
+			Func<string, TextBox> box = name => Get<TextBox>(props, "textBoxTCP" + name);
+			Assert.Equal("180 0 180", box("eZ").Text + " " + box("eY").Text + " " + box("eX").Text);
+			Get<TabControl>(props, "tabControlTCPOrientation").SelectedIndex = 1;
+			box("eZ").Text = "90";
+			box("eX").Text = "0";
+			box("x").Text = "12";
+			Raise(box("eX"), "Validating", new CancelEventArgs());
+			Assert.Equal("12 0.707107 0 0 0.707107", string.Join(" ", new[] { "x", "q1", "q2", "q3", "q4" }.Select(a => stored("//load[1]/@TCP" + a))));
+
+			// The wrist-down angle: the tick stores the slider's angle, a move of the slider the new one.
+			reflector.ReflectMsg("MSGTYPE_LOADCASE_SELECTED", "0,0,0");
+			Get<CheckBox>(props, "checkBoxWristdown").Checked = true;
+			Assert.Equal("7", stored("//loadcase/@wristdown"));
+			var slider = Get<TrackBar>(Get<DegreeSlider.DegreeSlider>(props, "degSlider"), "trackBar");
+			slider.Value = 12;
+			Raise(slider, "Scroll", EventArgs.Empty);
+			Assert.Equal("12", stored("//loadcase/@wristdown"));
+			props.Dispose();
+		}
+
+		[Fact]
+		public void HelpOpensTheUserReferenceBesideTheDll()
+		{
+			// The PDF of out/ beside the DLL as loaded (xunit may shadow-copy it). No PDF viewer here: starting it fails and the box says so.
+			File.Copy(Path.Combine(OutFolder.Path, "RobotLoad User Reference.pdf"), Path.Combine(Path.GetDirectoryName(typeof(RobotAbout).Assembly.Location), "RobotLoad User Reference.pdf"), true);
+			Assert.Contains("Please install an pdf-reader", RobotCalcTests.BoxText(() => Click(new RobotAbout(), "&Help")));
 		}
 
 		[Fact]

@@ -31,6 +31,22 @@ namespace RobotLoad.Tests
 			return rb;
 		}
 
+		// Answers the message box shown during run and gives back its text (Mono's message box form keeps it in msgbox_text).
+		internal static string BoxText(Action run)
+		{
+			string text = null;
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms)
+					text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? text;
+			};
+			timer.Start();
+			try { Dialogs.Answering(run); }
+			finally { timer.Dispose(); }
+			return text;
+		}
+
 		[Fact]
 		public void SerialRobotRatesToolAndPayload()
 		{
@@ -97,6 +113,25 @@ namespace RobotLoad.Tests
 			{
 				File.Delete(file);
 			}
+		}
+
+		[Fact]
+		public void PalletizerSaysDatFileIsNotImplemented()
+		{
+			Assert.Equal("CreateDatFile not implemented for LOAD_DIAGRAM_660_3_15_250!", BoxText(() => Create("660-250-3.15.rbt").CreateDatFile()));
+		}
+
+		[Fact]
+		public void ShowTraceShowsTheEventsOfTheCalculation()
+		{
+			Robot rb = Calculate("1600-8-1.45.rbt", 9, -1, false);
+			rb.ShowTrace();
+			var trace = Application.OpenForms.OfType<EventLog>().Single();
+			Assert.True(trace.Visible);
+			Assert.StartsWith("time:", trace.Controls[0].Text);
+			Assert.Contains("text:    Start calculation.", trace.Controls[0].Text);
+			Assert.Contains("text:    Attention! Total Handling Weight must be less than 10 kg.", trace.Controls[0].Text);
+			trace.Dispose();
 		}
 	}
 }
