@@ -100,6 +100,7 @@ namespace RobotLoad.Tests
 			Assert.Equal("0,0,1", rec.Last("MSGTYPE_LOADCASE_SELECTED"));
 			Click(tree, "&Calculate");
 			Assert.Contains("loadcase='LC1'", rec.Log.FindLast(m => m.StartsWith("MSGTYPE_LOADCALC")));
+			reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", "MSGBOX=true");
 			tree.Dispose();
 		}
 
@@ -195,7 +196,8 @@ namespace RobotLoad.Tests
 			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, Path.Combine(OutFolder.Path, "ROBOTS", "140-6.rbt")));
 			reflector.ReflectMsg("MSGTYPE_LOADCASE_SELECTED", "0,0,0");
 			reflector.ReflectMsg("MSGTYPE_RUNCALCULATION", "");
-			reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", "LOGFILE=");
+			foreach (var setting in new[] { "MSGBOX=true", "OUTPUT=", "LOGFILE=" })
+				reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", setting);
 
 			var result = rec.Log.FindLast(m => m.StartsWith("MSGTYPE_LOADCALC"));
 			Assert.Matches("^MSGTYPE_LOADCALC(RESULT|ERROR|WARNING):<res><projectdata name='P1' station='ST1' ", result);
