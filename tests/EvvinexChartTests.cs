@@ -111,6 +111,24 @@ namespace RobotLoad.Tests
 			int thw = 265 - Rows(v, 75, Color.Blue).Min(), cogz = 265 - Rows(v, 105, Color.Blue).Min(), cogl = 265 - Rows(v, 135, Color.Blue).Min();
 			Assert.InRange(cogz * 2, thw - 3, thw + 3);
 			Assert.InRange(cogl * 4, thw - 5, thw + 5);
+
+			// A click on the second of two load cases, then on its second load, shows theirs; the first keeps its name.
+			var reflector = new ReflectorLib.Reflector();
+			one.SetReflector(reflector);
+			one.Show();
+			reflector.ReflectMsg("MSGTYPE_LOAD", System.IO.File.ReadAllText(System.IO.Path.Combine(OutFolder.Path, "..", "example", "example.rws")));
+			Func<string, Control> field = n => (Control)typeof(RobotLoadPlugIn.OneControl).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(one);
+			var tree = (TreeView)field("treeViewWorkspace");
+			Action<TreeNode> click = n => typeof(RobotLoadPlugIn.OneControl).GetMethod("treeViewWorkspace_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(one, new object[] { tree, new MouseEventArgs(MouseButtons.Left, 1, n.Bounds.X + 2, n.Bounds.Y + 2, 0) });
+			var second = tree.Nodes[0].Nodes[0].Nodes[2];
+			click(second);
+			Assert.Equal("Gripper with part 25 kg", field("textBoxLoadCaseName").Text);
+			click(second.Nodes[1]);
+			Assert.Equal(("Part", "21"), (field("textBoxLoadName").Text, field("textBoxMass").Text));
+			var xml = (System.Xml.XmlDocument)typeof(RobotLoadPlugIn.OneControl).GetField("_XmlDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(one);
+			Assert.Equal("Gripper 4 kg", xml.SelectSingleNode("//loadcase/@name").Value);
+			one.Dispose();
 		}
 	}
 }

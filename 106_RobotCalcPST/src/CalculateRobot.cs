@@ -568,7 +568,7 @@ namespace RobotCalcPST
             }
 
 	//Maximum allowed load due to T2,b limit, add Loffset5, Lof_tilthus and tiny extra to ensure that total maximum torque is not overloaded
-            if (Math.Round(((RbtDa.T2b_max - RbtDa.T2b_arm - RbtDa.T2b_arm_limit - RbtDa.T2b_damp) / (g * RbtDa.L_uarm * Math.Abs(Math.Sin(ToRadians(RbtDa.phi2b))))), 2) >= mass)
+            if (Math.Round(Math.Abs((RbtDa.T2b_max - RbtDa.T2b_arm - RbtDa.T2b_arm_limit - RbtDa.T2b_damp) / (g * RbtDa.L_uarm * Math.Sin(ToRadians(RbtDa.phi2b)))), 2) >= mass)
             {
                 LimitMatrix[5, 1] = LimitMatrix[1, 1];
             }
@@ -1597,7 +1597,7 @@ namespace RobotCalcPST
         {
             limit_T5 = RbtDa.wrist_T5_tilt / mass / g / Math.Sin(phi_tilt) - RbtDa.L_tilthus;
         }
-        if (mass > Math.Round(((RbtDa.wrist_T2b_tilt - RbtLd.armload_2b) / (g * RbtDa.L_uarm * Math.Abs(Math.Sin(ToRadians(RbtDa.phi2b))))), 2)) //in this case d 3 doesn't work
+        if (mass > Math.Round(Math.Abs((RbtDa.wrist_T2b_tilt - RbtLd.armload_2b) / (g * RbtDa.L_uarm * Math.Sin(ToRadians(RbtDa.phi2b)))), 2)) //in this case d 3 doesn't work
         {
             limit_acc5 = 0;
         }

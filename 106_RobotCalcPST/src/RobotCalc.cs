@@ -549,7 +549,7 @@ namespace RobotCalcPST
                         double a2b;
                         // Same threshold rule as above, using the second set of torque and angle
                         // values.
-                        if (m > System.Math.Round(((RbtDa.wrist_T2b_tilt - RbtLd.armload_2b) / (9.81 * RbtDa.L_uarm * System.Math.Abs(System.Math.Sin(RbtDa.phi2b * pi / 180)))), 2))
+                        if (m > System.Math.Round(System.Math.Abs((RbtDa.wrist_T2b_tilt - RbtLd.armload_2b) / (9.81 * RbtDa.L_uarm * System.Math.Sin(RbtDa.phi2b * pi / 180))), 2))
                         {
                             a2b = 0;
                         }

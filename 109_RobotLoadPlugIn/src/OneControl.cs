@@ -528,10 +528,7 @@ namespace RobotLoadPlugIn
                         _projectSelected = int.Parse(tokens[1]);
                         _loadCaseSelected = loadCaseNumber;
                         textBox1.Text = msg;
-                        // LoadCaseSelected is given the unreduced path and sets _loadCaseSelected
-                        // from it, which overrides the value stored two lines above. CalcLoadData
-                        // then runs with that value.
-                        LoadCaseSelected(msg);
+                        LoadCaseSelected(tokens[0] + "," + tokens[1] + "," + loadCaseNumber.ToString());
                         CalcLoadData();
                         groupBoxProject.Visible =
                          groupBoxLoad.Visible = groupBoxRobot.Visible = false;
@@ -551,7 +548,7 @@ namespace RobotLoadPlugIn
                         // Filling the fields raises TextChanged and SelectedIndexChanged, which
                         // set _textIsChanged. The flag is therefore cleared after this call, not
                         // before.
-                        LoadSelected(msg);
+                        LoadSelected(tokens[0] + "," + tokens[1] + "," + loadCaseNumber.ToString() + "," + tokens[3]);
                         groupBoxProject.Visible =
                         groupBoxLoadCase.Visible = groupBoxRobot.Visible = false;
                         groupBoxLoad.Visible = true;
