@@ -14,10 +14,9 @@ namespace RobotLoad.Tests
 	{
 		static readonly string Example = Path.Combine(OutFolder.Path, "..", "example", "example.rws");
 
-		static string NewFolder()
+		static string NewFolder(string root = null)
 		{
-			// lower case: the batch lower-cases its switches' paths
-			var dir = Path.Combine(Path.GetTempPath(), "host" + Guid.NewGuid().ToString("N"));
+			var dir = Path.Combine(root ?? Path.GetTempPath(), "host" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			return dir;
 		}
@@ -48,21 +47,23 @@ namespace RobotLoad.Tests
 		[Fact]
 		public void BatchOnFolderLogsEachLoadCaseAndSavesReports()
 		{
-			var dir = NewFolder();
+			// an absolute input path that starts like a switch (/s), output and log names with capitals
+			var dir = NewFolder("/srv");
 			File.Copy(Example, Path.Combine(dir, "example.rws"));
 			File.WriteAllText(Path.Combine(dir, "second.rws"), File.ReadAllText(Example)
 				.Replace("example.rws", "second.rws").Replace("Station 10", "Station 20")
 				.Replace("mass=\"21\"", "mass=\"1\"").Replace("Gripper with part 25 kg", "Gripper with part 5 kg"));
 
-			Run("\"" + dir + "\" /c:=false /s:=true");
+			Run("\"" + dir + "\" /c:=false /s:=true /l:=Run.log \"/o:=" + dir + "/Out\"");
 
-			var results = Path.Combine(dir, "Results");
-			var log = File.ReadAllLines(Path.Combine(results, "_results.log")).Skip(1)
+			var results = Path.Combine(dir, "Out");
+			var log = File.ReadAllLines(Path.Combine(results, "Run.log")).Skip(1)
 				.Select(l => l.Split('\t')).Select(c => c[1] + ": " + c[3] + " " + c[0]).OrderBy(l => l);
 			Assert.Equal(new[] { "example.rws: Gripper 4 kg Passed", "example.rws: Gripper with part 25 kg NotApproved",
 				"second.rws: Gripper 4 kg Passed", "second.rws: Gripper with part 5 kg Passed" }, log);
 			Assert.Equal(3, Directory.GetFiles(Path.Combine(results, "Passed"), "*.xlsx").Length);
 			Assert.Single(Directory.GetFiles(Path.Combine(results, "NotApproved"), "*.xlsx"));
+			Directory.Delete(dir, true);
 		}
 
 		[Fact]
@@ -74,14 +75,16 @@ namespace RobotLoad.Tests
 		}
 
 		[Fact]
-		public void OpenFromRecentThenSaveKeepsTheWorkspaceAndListsTheFile()
+		public void OpenFromRecentThenSaveAsKeepsTheWorkspaceAndExitAsksNothing()
 		{
 			var file = CopyOfExample();
 			WithForm(form =>
 			{
 				form.OpenMRUFile(file);
 				Assert.Equal(file, Menu(form, "menuItemRecent").DropDownItems[0].ToolTipText);
-				Menu(form, "menuItemSave").PerformClick();
+				Dialogs.Answering(() => Menu(form, "menuItemSaveAs").PerformClick(), "Save", "Yes");
+				Assert.Null(RobotCalcTests.BoxText(() => Menu(form, "menuItemExit").PerformClick(), "No"));
+				Assert.True(form.IsDisposed);
 			});
 			XmlDocument before = new XmlDocument(), after = new XmlDocument();
 			before.Load(Example);
@@ -162,15 +165,17 @@ namespace RobotLoad.Tests
 		}
 
 		[Fact]
-		public void NewAsksToSaveTheOpenWorkspaceThenShowsAnUnsavedOne()
+		public void NewAfterAnUnchangedOpenShowsAnUnsavedWorkspaceThatSaveAsksToName()
 		{
+			var file = CopyOfExample();
 			WithForm(form =>
 			{
-				form.OpenMRUFile(CopyOfExample());
-				Dialogs.Answering(() => Menu(form, "menuItemNew").PerformClick(), "No");
+				form.OpenMRUFile(file);
+				Assert.Null(RobotCalcTests.BoxText(() => Menu(form, "menuItemNew").PerformClick(), "No"));
 				Assert.Equal("RobotWorkspace (unsaved)(New Project(choose robot,New Loadcase))", Tree(form));
-				Assert.True(Menu(form, "menuItemSave").Enabled);
+				Dialogs.Answering(() => Menu(form, "menuItemSave").PerformClick(), "Cancel");
 			}, "RobotTreeView");
+			Assert.Equal(File.ReadAllText(Example), File.ReadAllText(file));
 		}
 
 		[Fact]
@@ -180,6 +185,8 @@ namespace RobotLoad.Tests
 			WithForm(form =>
 			{
 				form.OpenMRUFile(file);
+				// an edit from a plug-in
+				((ReflectorLib.Reflector)Field(form, "reflector")).ReflectMsg("MSGTYPE_LOAD", File.ReadAllText(file).Replace("Gripper 4 kg", "Gripper 5 kg"));
 				var open = Tree(form);
 				Dialogs.Answering(() => Menu(form, "menuItemClose").PerformClick(), "Cancel");
 				Assert.Equal(open, Tree(form));
@@ -187,7 +194,7 @@ namespace RobotLoad.Tests
 				Assert.Equal("", Tree(form));
 				var saved = new XmlDocument();
 				saved.Load(file);
-				Assert.Equal(file, saved.SelectSingleNode("//workspace/@name").Value);
+				Assert.Equal((file, "Gripper 5 kg"), (saved.SelectSingleNode("//workspace/@name").Value, saved.SelectSingleNode("//loadcase/@name").Value));
 
 				Menu(form, "menuItemNew").PerformClick();
 				Dialogs.Answering(() => Menu(form, "menuItemExit").PerformClick(), "No");

@@ -31,8 +31,8 @@ namespace RobotLoad.Tests
 			return rb;
 		}
 
-		// Answers the message box shown during run and gives back its text (Mono's message box form keeps it in msgbox_text).
-		internal static string BoxText(Action run)
+		// Answers the message box shown during run and gives back its text, null if none (Mono's message box form keeps it in msgbox_text).
+		internal static string BoxText(Action run, params string[] buttons)
 		{
 			string text = null;
 			var timer = new Timer { Interval = 50 };
@@ -42,7 +42,7 @@ namespace RobotLoad.Tests
 					text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? text;
 			};
 			timer.Start();
-			try { Dialogs.Answering(run); }
+			try { Dialogs.Answering(run, buttons); }
 			finally { timer.Dispose(); }
 			return text;
 		}
@@ -77,8 +77,13 @@ namespace RobotLoad.Tests
 		[Fact]
 		public void NegativePhi2bGivesCurve()
 		{
+			// 021 stores T2b_max and wrist_T2b_tilt negative too; a light load passes.
+			Robot rb = Calculate("1410-5-1.45.rbt", 1, -1, true);
+			Assert.True(rb.GetValuesY()[0] > 0);
+			rb = Calculate("1410-5-1.45.rbt", 1, 10, true);
+			Assert.True(rb.GetValuesX()[0] > 0);
 			// 007 has phi2b < 0; it warns only that no upper arm load is given.
-			Robot rb = Calculate("6700-300-2.70.rbt", 50, -1, false);
+			rb = Calculate("6700-300-2.70.rbt", 50, -1, false);
 			Assert.False(rb.IsError());
 			Assert.True(rb.GetValuesY()[0] > 0);
 			rb = Calculate("6700-300-2.70.rbt", 50, 10, false);

@@ -173,7 +173,8 @@ namespace RobotLoad
                         // is formatted before the arguments are parsed.
                         String help = String.Format(helpText, AConsoleWrite, AMessageBox, APrintExcel, ASaveExcel, ALogFilePath, AOutPath);
 
-                        for (int i = 0; i < args.Length; i++)
+                        // args[0] is the input file or folder; alone, it may be a switch such as /h.
+                        for (int i = File.Exists(args[0]) || Directory.Exists(args[0]) ? 1 : 0; i < args.Length; i++)
                         {
                             // Each argument needs at least 2 characters or Substring throws; the
                             // exception is swallowed below and the run ends without calculating.
@@ -200,13 +201,10 @@ namespace RobotLoad
                                     ASaveExcel = Boolean.Parse(args[i].ToLower().Substring(4));
                                     break;
                                 case "/l":
-                                    // The path is lower-cased along with the switch. Windows paths
-                                    // are case-insensitive, so this only changes how the name is
-                                    // shown.
-                                    ALogFilePath = args[i].ToLower().Substring(4);
+                                    ALogFilePath = args[i].Substring(4);
                                     break;
                                 case "/o":
-                                    AOutPath = args[i].ToLower().Substring(4);
+                                    AOutPath = args[i].Substring(4);
                                     break;
                             }
                         }
@@ -258,8 +256,8 @@ namespace RobotLoad
 
                     this.menuItemSave.Enabled = true;
                     this.menuItemSaveAs.Enabled = true;
-                    // Every load, including one from a file that was just opened, marks the
-                    // workspace as changed.
+                    // Every load marks the workspace as changed; the host clears the mark after
+                    // the loads it sends itself on open and save.
                     this.needsSave = true;
                     break;
                 case "MSGTYPE_LOADCALCRESULT":
@@ -932,6 +930,7 @@ namespace RobotLoad
         /// </summary>
         private void CreateNewWorkspace()
         {
+            this._xmlFilePath = "";
             this._XmlDocument.RemoveAll();
             this._XmlDocument.LoadXml("<?xml version='1.0' encoding='utf-8'?>" +
                 "<xml><workspace name='unsaved'>" +
@@ -999,6 +998,7 @@ namespace RobotLoad
                     if (!String.IsNullOrEmpty(result))
                     {
                         reflector.ReflectMsg("MSGTYPE_LOAD", result);
+                        this.needsSave = false;
                         reflector.ReflectMsg("MSGTYPE_NEWDATA", "");
                         this.mruManager.Add(filePath);
                     }
@@ -1186,12 +1186,12 @@ namespace RobotLoad
                 // actually written to disk.
                 robotWorkspace.OpenWorkspaceFile(this._xmlFilePath, _XmlDocument);
 
-                this.needsSave = false; // content has been saved to disk
                 this.menuItemSave.Enabled = false;
                 this.menuItemSaveAs.Enabled = false;
 
                 //Send the message to all the subscriber
                 this.reflector.ReflectMsg("MSGTYPE_LOAD", this._XmlDocument.InnerXml);
+                this.needsSave = false; // content has been saved to disk
                 mruManager.Add(this._xmlFilePath);
             }
         }
