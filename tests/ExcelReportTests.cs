@@ -28,15 +28,20 @@ namespace RobotLoad.Tests
 			new RobotExcelPrint().SetReflector(reflector);
 			reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", "OUTPUT=" + outDir);
 			reflector.ReflectMsg("MSGTYPE_INIT", "1.2.3");
-			reflector.ReflectMsg("MSGTYPE_LOADCALCRESULT", "<res><projectdata name='Cell 7' station='ST 10' robotserienumber='SN/42' " +
+			reflector.ReflectMsg("MSGTYPE_LOADCALCRESULT", Result(res, msg, deg));
+			return reflector;
+		}
+
+		static string Result(string res, string msg, string deg)
+		{
+			return "<res><projectdata name='Cell 7' station='ST 10' robotserienumber='SN/42' " +
 				"processshop='Body' engineer='Ann' telephone='123' email='a@b.c' remarks='none'></projectdata>" +
 				"<cog x='101.6' y='-20.2'></cog><serie><val x='0' y='300'></val><val x='150' y='250'></val></serie>" +
 				"<j56 j5='90' j6='0'></j56><mass ptmass='12.5' ptcgx='10' ptcgy='0' ptcgz='150' ptjx='0.1' ptjy='0.2' ptjz='0.3' " +
 				"fmass='0' fcgx='0' fcgy='0' fcgz='0' lmass='0' lcgx='0' lcgy='0' lcgz='0' umass='5' ucgx='1' ucgy='2' ucgz='3' tmass='0' tcgx='0' tcgy='0' tcgz='0'></mass>" +
 				"<rating THW='0.5' CoGZ='0.97' CoGL='1.2' Jxy='0.1' Jz='0.1' T6='0.1' T5='0.1' T4='0.1' T3='0.1' T2='0.1'></rating>" +
 				"<id robot='SELVATEC1' project='Cell 7' loadcase='LC 1'></id><wristdown deg='" + deg + "'></wristdown>" +
-				"<palletizer pz='False'></palletizer><message res='" + res + "' msg='" + msg + "'></message></res>");
-			return reflector;
+				"<palletizer pz='False'></palletizer><message res='" + res + "' msg='" + msg + "'></message></res>";
 		}
 
 		[Fact]
@@ -77,11 +82,24 @@ namespace RobotLoad.Tests
 		}
 
 		[Fact]
-		public void PreviewRunsWithoutExcel()
+		public void PrintPreviewFromTheHostRunsThroughTheExcelStandIn()
 		{
-			var outDir = Path.Combine(Path.GetTempPath(), "xlrep" + Guid.NewGuid().ToString("N"));
-			WithTemplates(() => Send(outDir, "", "", "").ReflectMsg("MSGTYPE_PRINTCALCRESULT", "true,true,false"));
-			Assert.False(Directory.Exists(outDir));
+			// In a domain of its own (no shadow copies) the plug-in DLL is first loaded by the host from Config.xml, as in the program.
+			var setup = AppDomain.CurrentDomain.SetupInformation;
+			setup.ShadowCopyFiles = "false";
+			var domain = AppDomain.CreateDomain("RobotLoad", null, setup);
+			try { WithTemplates(() => domain.DoCallBack(PreviewFromHost)); }
+			finally { AppDomain.Unload(domain); }
+		}
+
+		static void PreviewFromHost()
+		{
+			HostTests.PlugInDll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RobotLoadPlugIn.dll");
+			HostTests.WithForm(form =>
+			{
+				((Reflector)HostTests.Field(form, "reflector")).ReflectMsg("MSGTYPE_LOADCALCRESULT", Result("", "", ""));
+				HostTests.Menu(form, "menuItemPrintPreview").PerformClick();
+			}, "RobotExcelPrint");
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace RobotLoad.Tests
 			lock (output) return output.ToString();
 		}
 
-		static object Field(object o, string name) =>
+		internal static object Field(object o, string name) =>
 			o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
 
 		[Fact]
@@ -95,14 +95,19 @@ namespace RobotLoad.Tests
 			Assert.Equal(before.OuterXml, after.OuterXml);
 		}
 
-		static ToolStripMenuItem Menu(object form, string name) => (ToolStripMenuItem)Field(form, name);
+		internal static ToolStripMenuItem Menu(object form, string name) => (ToolStripMenuItem)Field(form, name);
+
+		// The plug-in DLL that WithForm's config names; unset, the RobotLoadPlugIn.dll this domain has loaded.
+		internal static string PlugInDll;
+
+		static string LoadedPlugInDll() => typeof(RobotLoadPlugIn.RobotTreeView).Assembly.Location;
 
 		// The form reads Config.xml from Application.StartupPath, the test host's folder here: a config
-		// for the run naming the given plug-ins of the loaded RobotLoadPlugIn.dll (a bare PlugIn if none).
-		static void WithForm(Action<global::RobotLoad.RobotLoad> run, params string[] plugIns)
+		// for the run naming the given plug-ins of RobotLoadPlugIn.dll (a bare PlugIn if none).
+		internal static void WithForm(Action<global::RobotLoad.RobotLoad> run, params string[] plugIns)
 		{
 			var config = Path.Combine(Application.StartupPath, "Config.xml");
-			var dll = (plugIns.Length == 0 ? typeof(PlugInLib.PlugIn) : typeof(RobotLoadPlugIn.RobotTreeView)).Assembly.Location;
+			var dll = plugIns.Length == 0 ? typeof(PlugInLib.PlugIn).Assembly.Location : PlugInDll ?? LoadedPlugInDll();
 			var location = new Uri(Application.StartupPath + "/").MakeRelativeUri(new Uri(dll));
 			File.WriteAllText(config, "<Config><Plug-Ins name='RobotLoad' filetype='*.rws'>" + string.Concat((plugIns.Length == 0 ? new[] { "PlugInLib.PlugIn" }
 				: plugIns.Select(p => "RobotLoadPlugIn." + p)).Select(p => "<Plug-In Name='" + p + "' Location='" + location + "'/>")) + "</Plug-Ins></Config>");

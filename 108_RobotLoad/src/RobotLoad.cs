@@ -294,7 +294,7 @@ namespace RobotLoad
                 foreach (System.Data.DataRow row in ds.Tables["Plug-In"].Rows)
                 {
                     //Gets the location of the pluing dll
-                    AddPlugIn(System.Windows.Forms.Application.StartupPath + "\\" + row["Location"].ToString(),
+                    AddPlugIn(Path.Combine(System.Windows.Forms.Application.StartupPath, row["Location"].ToString()),
                     row["Name"].ToString());
                 }
             }

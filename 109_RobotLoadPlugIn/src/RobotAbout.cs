@@ -74,6 +74,11 @@ namespace RobotLoadPlugIn
               // Opens the file through its shell association, so a missing PDF reader surfaces as
               // the exception below.
               shell.StartInfo.FileName = file;
+              if (Environment.OSVersion.Platform == PlatformID.Unix)
+              {
+                // Mono's shell execute does not hand a document to its viewer; xdg-open does.
+                shell.StartInfo = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + file + "\"") { UseShellExecute = false };
+              }
               try
               {
                 shell.Start();
