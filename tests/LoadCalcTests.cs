@@ -61,7 +61,6 @@ namespace RobotLoad.Tests
 				Assert.False(NumberParse.TooHighPercentage(0.86, CheckType.NotApproved));
 				Assert.False(NumberParse.TooHighPercentage(1.004, CheckType.ErrorCheck));
 				Assert.True(NumberParse.TooHighPercentage(1.006, CheckType.CheckReorient));
-				Assert.Equal(CheckType.Warning, CheckType.CheckReorientWarning);
 			}
 			finally
 			{

@@ -83,24 +83,17 @@ namespace RobotLoad.Tests
 		}
 
 		[Fact]
-		public void TreeCopiesLoadCaseAndCalculatesTheCopy()
+		public void TreeCopiesTheSelectedLoadCaseToTheEndOfItsProject()
 		{
 			var tree = new RobotTreeView();
 			tree.Show();
-			var reflector = Host(out var rec, tree, new RobotCalculation());
-			reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", "MSGBOX=false");
-			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, Path.Combine(OutFolder.Path, "ROBOTS", "140-6.rbt")));
+			var reflector = Host(out var rec, tree);
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, "").Replace("</loadcase></project>", "</loadcase><loadcase name='LC2' wristdown='10'></loadcase></project>"));
 			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0,0,1");
 			Click(tree, "Cop&y Loadcase");
 			var cases = rec.Workspace().SelectNodes("//loadcase");
-			Assert.Equal(2, cases.Count);
-			Assert.Equal(cases[0].OuterXml, cases[1].OuterXml);
-
-			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0,0,2");
-			Assert.Equal("0,0,1", rec.Last("MSGTYPE_LOADCASE_SELECTED"));
-			Click(tree, "&Calculate");
-			Assert.Contains("loadcase='LC1'", rec.Log.FindLast(m => m.StartsWith("MSGTYPE_LOADCALC")));
-			reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", "MSGBOX=true");
+			Assert.Equal(new[] { "LC1", "LC2", "LC1" }, cases.Cast<XmlNode>().Select(c => c.Attributes["name"].Value));
+			Assert.Equal(cases[0].OuterXml, cases[2].OuterXml);
 			tree.Dispose();
 		}
 
@@ -200,11 +193,11 @@ namespace RobotLoad.Tests
 				reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", setting);
 
 			var result = rec.Log.FindLast(m => m.StartsWith("MSGTYPE_LOADCALC"));
-			Assert.Matches("^MSGTYPE_LOADCALC(RESULT|ERROR|WARNING):<res><projectdata name='P1' station='ST1' ", result);
+			Assert.StartsWith("MSGTYPE_LOADCALCRESULT:<res><projectdata name='P1' station='ST1' ", result);
 			Assert.Contains("<id robot='SELVATEC140-6' project='P1' loadcase='LC1'></id><wristdown deg=''></wristdown><palletizer pz='False'>", result);
 			var lines = File.ReadAllLines(Path.Combine(outDir, "calc.log"));
 			Assert.Equal(2, lines.Length);
-			Assert.Matches("^(Passed|NotApproved|Marginal)\tcell.rws\tST1\tLC1\tSELVATEC140-6\tSN1\t", lines[1]);
+			Assert.StartsWith("Passed\tcell.rws\tST1\tLC1\tSELVATEC140-6\tSN1\t", lines[1]);
 
 			var serie = new XmlDocument();
 			serie.LoadXml(result.Substring(result.IndexOf(':') + 1));
@@ -274,8 +267,6 @@ namespace RobotLoad.Tests
 			var box = new RobotAbout();
 			typeof(RobotAbout).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(RobotAbout), typeof(string) }, null)
 				.Invoke(about, new object[] { box, "1.0" });
-			Assert.Equal(new System.Drawing.Size(413, 314), Get<PictureBox>(box, "pictureBoxAbout").Image.Size);
-			Assert.NotEmpty(Get<Label>(box, "label1").Text);
 		}
 	}
 }

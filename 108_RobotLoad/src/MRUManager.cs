@@ -47,8 +47,6 @@ namespace RobotLoad
             this.owner = owner;
             this.recentMenu = recentMenu;
             this.registryPath = registryPath + "\\MRU";
-            // the list is read again whenever the file menu opens, another instance may have added files
-            fileMenu.DropDownOpening += delegate { this.Load(); this.FillMenu(); };
             this.Load();
             this.FillMenu();
         }
@@ -58,7 +56,6 @@ namespace RobotLoad
         /// </summary>
         public void Add(String filePath)
         {
-            this.Load();
             files.RemoveAll(f => String.Equals(f, filePath, StringComparison.OrdinalIgnoreCase));
             files.Insert(0, filePath);
             if (files.Count > MaxFiles)
@@ -93,10 +90,6 @@ namespace RobotLoad
 
         private void FillMenu()
         {
-            if (recentMenu == null)
-            {
-                return;
-            }
             recentMenu.DropDownItems.Clear();
             for (int i = 0; i < files.Count; i++)
             {

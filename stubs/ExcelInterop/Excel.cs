@@ -6,11 +6,11 @@ using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlPlatform { xlMacintosh = 1, xlWindows = 2, xlMSDOS = 3 }
+    public enum XlPlatform { xlWindows = 2 }
 
-    public enum XlWindowState { xlMaximized = -4137, xlMinimized = -4140, xlNormal = -4143 }
+    public enum XlWindowState { xlMaximized = -4137 }
 
-    public enum XlSaveAsAccessMode { xlExclusive = 3, xlNoChange = 1, xlShared = 2 }
+    public enum XlSaveAsAccessMode { xlNoChange = 1 }
 
     public class Application
     {
@@ -69,10 +69,10 @@ namespace Microsoft.Office.Interop.Excel
             _book = book;
         }
 
-        // Index from 1, as in Excel, or the sheet's name.
+        // Index from 1, as in Excel.
         public object get_Item(object index)
         {
-            return new Worksheet(index is string name ? _book.Worksheet(name) : _book.Worksheet((int) index));
+            return new Worksheet(_book.Worksheet((int) index));
         }
     }
 
