@@ -172,9 +172,30 @@ namespace RobotLoad.Tests
 		[Fact]
 		public void HelpOpensTheUserReferenceBesideTheDll()
 		{
-			// The PDF of out/ beside the DLL as loaded (xunit may shadow-copy it). No PDF viewer here: starting it fails and the box says so.
-			File.Copy(Path.Combine(OutFolder.Path, "RobotLoad User Reference.pdf"), Path.Combine(Path.GetDirectoryName(typeof(RobotAbout).Assembly.Location), "RobotLoad User Reference.pdf"), true);
-			Assert.Contains("Please install an pdf-reader", RobotCalcTests.BoxText(() => Click(new RobotAbout(), "&Help")));
+			// The PDF of out/ beside the DLL as loaded (xunit may shadow-copy it). PATH holds an xdg-open of the test's own, then none.
+			var pdf = Path.Combine(Path.GetDirectoryName(typeof(RobotAbout).Assembly.Location), "RobotLoad User Reference.pdf");
+			File.Copy(Path.Combine(OutFolder.Path, "RobotLoad User Reference.pdf"), pdf, true);
+			var bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "help" + Guid.NewGuid().ToString("N"))).FullName;
+			var opened = Path.Combine(bin, "opened");
+			File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$1\" > '" + opened + "'\n");
+			System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
+			var path = Environment.GetEnvironmentVariable("PATH");
+			try
+			{
+				Environment.SetEnvironmentVariable("PATH", bin);
+				Assert.Null(RobotCalcTests.BoxText(() => Click(new RobotAbout(), "&Help")));
+				for (int wait = 0; wait < 100 && !File.Exists(opened); wait++)
+					System.Threading.Thread.Sleep(50);
+				Assert.Equal(pdf, File.ReadAllText(opened));
+
+				Environment.SetEnvironmentVariable("PATH", Path.Combine(bin, "none"));
+				Assert.Contains("Please install an pdf-reader", RobotCalcTests.BoxText(() => Click(new RobotAbout(), "&Help")));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+				Directory.Delete(bin, true);
+			}
 		}
 
 		[Fact]
