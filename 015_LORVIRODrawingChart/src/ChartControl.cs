@@ -69,7 +69,10 @@ namespace LORVIRO.Drawing.Chart
 				ce = new ChartEngine();
 				if(this.Width > 0 || this.Height >0)
 				{
+					Bitmap oldBitMap = ChartBitMap;
 					ChartBitMap = ce.DrawChart(this.Width, this.Height,this); 
+					if(oldBitMap != null && oldBitMap != ChartBitMap)
+						oldBitMap.Dispose();
 				}
 			}
 			Graphics w = e.Graphics;
