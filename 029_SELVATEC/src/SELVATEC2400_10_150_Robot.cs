@@ -68,7 +68,7 @@ namespace SELVATEC
       RbtDa.wrist_reach = 1.55;
       RbtDa.wrist_hast_ax1 = 152.8;
       RbtDa.wrist_hast_procent = 0.8;
-      RbtDa.wrist_Jlimit_5 = 0.15;
+      RbtDa.wrist_Jlimit_5 = 1.15;
       RbtDa.wrist_Jlimit_6 = 0.7;
       RbtDa.wrist_acc5_tilt = 20.0;
       RbtDa.wrist_acc6_tilt = 2.0;
