@@ -62,7 +62,7 @@ namespace SELVATEC
             RbtDa.wrist_Mcent_max = 31.392;
             RbtDa.wrist_Tacc5_tilt = 34.0374960750081;
             RbtDa.wrist_Tacc6_tilt = 9.89578622437763;
-            RbtDa.wrist_reach = 1.65;
+            RbtDa.wrist_reach = 2d;
             RbtDa.wrist_hast_ax1 = 175d;
             // 0.7 is a fraction, so this stands for 70 percent.
             RbtDa.wrist_hast_procent = 0.7;
