@@ -86,7 +86,7 @@ namespace SELVATEC
 			// acceleration torques stay equal if one is edited.
 			RbtDa.wrist_Tacc5_tilt	= RbtDa.T5a_acc;
 			RbtDa.wrist_Tacc6_tilt	= 7.66471752344003;
-			RbtDa.wrist_reach		= 	   2.4;										// Märkräckvidd för robotmodell
+			RbtDa.wrist_reach		= 	   2.55;										// Märkräckvidd för robotmodell
 			RbtDa.wrist_hast_ax1	= 150;											// Hastighet axel 1
 
 			// Stored as a fraction, 80 / 100 = 0.8, not as a percent.
