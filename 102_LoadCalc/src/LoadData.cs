@@ -21,6 +21,7 @@ namespace LoadCalc
             // strings use '.' in every locale.
             rapidCulture = new CultureInfo(CultureInfo.CurrentCulture.Name);
             rapidCulture.NumberFormat.NumberDecimalSeparator = ".";
+            rapidCulture.NumberFormat.NegativeSign = "-";
 			cog = new Cartesian();
 			aom = new Quaternion();
 		}
@@ -276,22 +277,16 @@ namespace LoadCalc
             double y1 = B.pos.y;
             double z1 = B.pos.z;
 
-            // The rotation turns the other load's principal inertia into this frame: for each
-            // entry, sum over k of I_k * r_ik * r_jk.
+            // The rotation turns the other load's inertia tensor into this frame: for each
+            // entry, sum over k and l of r_ik * I_kl * r_jl.
             RotMatrix rotB = B.orient.ToRotMatrix();
-            double r00 = rotB.a[0][0];
-            double r01 = rotB.a[0][1];
-            double r02 = rotB.a[0][2];
-            double r10 = rotB.a[1][0];
-            double r11 = rotB.a[1][1];
-            double r12 = rotB.a[1][2];
-            double r20 = rotB.a[2][0];
-            double r21 = rotB.a[2][1];
-            double r22 = rotB.a[2][2];
 
             double otherIx = other.ix;
             double otherIy = other.iy;
             double otherIz = other.iz;
+            double[] otherI = RotateInertia(rotB, otherIx, otherIy, otherIz, other.ixy, other.iyz, other.izx);
+            // This load's inertia is given along its own aom axes and is turned into the same frame.
+            double[] thisI = RotateInertia(this.aom.ToRotMatrix(), this.ix, this.iy, this.iz, this.ixy, this.iyz, this.izx);
 
             // combined centre of gravity
             double totmass = ma + mb;
@@ -313,27 +308,29 @@ namespace LoadCalc
             double dzB = z1 - cz;
 
             // Calculation of Ixx, Ixy and Izx
-            ci.inertia[0] = otherIx * r00 * r00 + otherIy * r01 * r01 + otherIz * r02 * r02 + this.ix
+            ci.inertia[0] = otherI[0] + thisI[0]
                             + ma * (dyB * y1 + dzB * z1) + mb * (dyA * yA + dzA * zA);
-            ci.inertia[3] = otherIx * r10 * r00 + otherIy * r11 * r01 + otherIz * r12 * r02 + this.ixy
+            ci.inertia[3] = otherI[3] + thisI[3]
                             + ma * (-dxB * y1) + mb * (-dxA * yA);
-            ci.inertia[5] = otherIx * r20 * r00 + otherIy * r21 * r01 + otherIz * r22 * r02 + this.izx
+            ci.inertia[5] = otherI[5] + thisI[5]
                             + ma * (-dxB * z1) + mb * (-dxA * zA);
 
             // Calculation of Iyy and Iyz
-            ci.inertia[1] = otherIx * r10 * r10 + otherIy * r11 * r11 + otherIz * r12 * r12 + this.iy
+            ci.inertia[1] = otherI[1] + thisI[1]
                             + ma * (dxB * x1 + dzB * z1) + mb * (dxA * xA + dzA * zA);
-            ci.inertia[4] = otherIx * r20 * r10 + otherIy * r21 * r11 + otherIz * r22 * r12 + this.iyz
+            ci.inertia[4] = otherI[4] + thisI[4]
                             + ma * (-dyB * z1) + mb * (-dyA * zA);
 
             // Calculation of Izz
-            ci.inertia[2] = otherIx * r20 * r20 + otherIy * r21 * r21 + otherIz * r22 * r22 + this.iz
+            ci.inertia[2] = otherI[2] + thisI[2]
                             + ma * (dxB * x1 + dyB * y1) + mb * (dxA * xA + dyA * yA);
 
             // The cog is written only after every term has used the old values xA, yA, zA.
             this.cog.x = cx;
             this.cog.y = cy;
             this.cog.z = cz;
+            // The combined inertia is expressed along the axes of this frame.
+            this.aom = new Quaternion();
             this.mass = ma + mb;
             // Rounding can push a zero moment slightly below zero; values between -1e-5 and 0 are
             // set to 0 so they are not reported as negative.
@@ -393,6 +390,22 @@ namespace LoadCalc
                 return 0;
             }
             return value;
+        }
+
+        /// <summary>
+        /// Turns an inertia tensor into another frame: sum over k and l of r_ik * I_kl * r_jl.
+        /// </summary>
+        /// <returns>The entries in the order xx, yy, zz, xy, yz, zx.</returns>
+        private static double[] RotateInertia(RotMatrix rot, double jx, double jy, double jz, double jxy, double jyz, double jzx)
+        {
+            double[][] m = { new double[] { jx, jxy, jzx }, new double[] { jxy, jy, jyz }, new double[] { jzx, jyz, jz } };
+            double[,] t = new double[3, 3];
+            for (int i = 0; i < 3; i++)
+                for (int j = 0; j < 3; j++)
+                    for (int k = 0; k < 3; k++)
+                        for (int l = 0; l < 3; l++)
+                            t[i, j] += rot.a[i][k] * m[k][l] * rot.a[j][l];
+            return new double[] { t[0, 0], t[1, 1], t[2, 2], t[0, 1], t[1, 2], t[2, 0] };
         }
 
         #region ICloneable Members
