@@ -203,9 +203,8 @@ namespace LoadCalc
 
         public override int GetHashCode()
         {
-            // Convert.ToInt16 throws OverflowException when the load's hash falls outside the
-            // Int16 range.
-            return Convert.ToInt16(tload.GetHashCode());
+            // The hash is taken from the load only.
+            return tload.GetHashCode();
         }
         #endregion
 
