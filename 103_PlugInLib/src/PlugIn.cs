@@ -154,10 +154,10 @@ namespace PlugInLib {
 
 		// ----------------------\ protected functions /--------------------------
 		protected override void OnVisibleChanged(System.EventArgs e) {
-			// Every visibility change, hiding included, installs the menu items with true; no call
-			// here ever passes false.
+			// Every visibility change installs the menu items when shown and removes them when
+			// hidden.
 			if (SetMenu != null && _MenuItems != null) {
-				SetMenu(true, _MenuItems);
+				SetMenu(Visible, _MenuItems);
 			}
 			base.OnVisibleChanged(e);
 		}
