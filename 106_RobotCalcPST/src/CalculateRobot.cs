@@ -511,6 +511,14 @@ namespace RobotCalcPST
                 limitMargin);
 
             //Check if T6b or T6c limit is highest and calculate data accordingly
+            if (((LimitMatrix[2, 1] + RbtDa.L_tilthus) * (LimitMatrix[2, 1] + RbtDa.L_tilthus) - RbtDa.L_tilthus * RbtDa.L_tilthus) <= 0)
+            {
+                Temp_hand1 = 0;
+            }
+            else
+            {
+                Temp_hand1 = Math.Sqrt((LimitMatrix[2, 1] + RbtDa.L_tilthus) * (LimitMatrix[2, 1] + RbtDa.L_tilthus) - RbtDa.L_tilthus * RbtDa.L_tilthus);
+            }
             if (Temp_hand1 < LimitMatrix[2, 2])	//T6b is worst, because can add extra mass at L_kossa
             {
                 LimitMatrix[2, 2] = Temp_hand1; //Reduce E1 value to T6b value
