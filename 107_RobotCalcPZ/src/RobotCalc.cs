@@ -422,7 +422,7 @@ namespace RobotCalcPZ {
 
 				// Minimum Limit for Wrist model
 				double Lmin_T6 = CalcRbt.GetLminPZ(thw, RbtDa, RbtLd, true);
-				T6_Zvalues = CalcRbt.Create_LZ_values(thw, RbtDa, Lmin_mm);
+				T6_Zvalues = CalcRbt.Create_LZ_values(thw, RbtDa, Lmin_T6);
 				T6_Lvalues = CalcRbt.Lvalues_mm;
 
                 // Calculate all ratings
