@@ -33,7 +33,7 @@ namespace RobotLoadPlugIn
 			double[] value_d = new double[list.Count];
 
 			for (int i = 0; i < list.Count; i++)
-				value_d[i] = double.Parse(list[i].ToString(), provider);
+				value_d[i] = double.Parse(list[i].ToString(), CultureInfo.CurrentCulture);
 
 			return value_d;
 		}
