@@ -207,7 +207,8 @@ namespace RobotLoad.Tests
 			var outDir = Path.Combine(Path.GetTempPath(), "calc" + Guid.NewGuid().ToString("N"));
 			foreach (var setting in new[] { "MSGBOX=false", "OUTPUT=" + outDir, "LOGFILE=calc.log" })
 				reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", setting);
-			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, Path.Combine(OutFolder.Path, "ROBOTS", "140-6.rbt")));
+			// The remarks' apostrophe reaches the result and the chart as text.
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, Path.Combine(OutFolder.Path, "ROBOTS", "140-6.rbt")).Replace("remarks=''", "remarks='Bob&apos;s cell'"));
 			reflector.ReflectMsg("MSGTYPE_LOADCASE_SELECTED", "0,0,0");
 			reflector.ReflectMsg("MSGTYPE_RUNCALCULATION", "");
 			foreach (var setting in new[] { "MSGBOX=true", "OUTPUT=", "LOGFILE=" })
@@ -216,6 +217,7 @@ namespace RobotLoad.Tests
 			var result = rec.Log.FindLast(m => m.StartsWith("MSGTYPE_LOADCALC"));
 			Assert.StartsWith("MSGTYPE_LOADCALCRESULT:<res><projectdata name='P1' station='ST1' ", result);
 			Assert.Contains("<id robot='SELVATEC140-6' project='P1' loadcase='LC1'></id><wristdown deg=''></wristdown><palletizer pz='False'>", result);
+			Assert.Contains(" remarks='Bob&apos;s cell'>", result);
 			var lines = File.ReadAllLines(Path.Combine(outDir, "calc.log"));
 			Assert.Equal(2, lines.Length);
 			Assert.StartsWith("Passed\tcell.rws\tST1\tLC1\tSELVATEC140-6\tSN1\t", lines[1]);

@@ -201,9 +201,10 @@ namespace RobotLoadPlugIn
 
                  if (!String.IsNullOrEmpty(_wristDown))
                 {
-                    if (IsAllNumbers(_wristDown, ""))
+                    int wristDownDeg;
+                    if (IsAllNumbers(_wristDown, "") && int.TryParse(_wristDown, out wristDownDeg))
                     {
-                        if (int.Parse(_wristDown) > 25)
+                        if (wristDownDeg > 25)
                         {
                             ShowMessage("Wrist Down angle must be less than 25 degrees!", "Error", MessageBoxIcon.Error);
                             return;
@@ -271,7 +272,7 @@ namespace RobotLoadPlugIn
                         // Add ratings
                         msg += "<rating THW='" + ratings[0] + "' CoGZ='" + ratings[1] + "' CoGL='" + ratings[2] + "' Jxy='" + ratings[3] + "' Jz='" + ratings[4] + "' T6='" + ratings[5] + "' T5='" + ratings[6] + "' T4='" + ratings[7] + "' T3='" + ratings[8] + "' T2='" + ratings[9] + "'></rating>";
                         // Add loadcase info id element, type robot, project, file name
-                        msg += "<id robot='" + _robotName + "' project='" + _projectName + "' loadcase='" + _loadCaseName + "'></id>";
+                        msg += "<id robot='" + System.Security.SecurityElement.Escape(_robotName) + "' project='" + System.Security.SecurityElement.Escape(_projectName) + "' loadcase='" + System.Security.SecurityElement.Escape(_loadCaseName) + "'></id>";
                         // Add wristdown angle, element, type integer, file name
                         msg += "<wristdown deg='" + _wristDown + "'></wristdown>";
                         // palletizer pz="true/false"
@@ -291,7 +292,7 @@ namespace RobotLoadPlugIn
                         {
                             // Calculation error, add error message
                             calcErrorMsg = rb.GetErrorText();
-                            msg += "<message res='FAILED' msg='" + calcErrorMsg + "'></message>";
+                            msg += "<message res='FAILED' msg='" + System.Security.SecurityElement.Escape(calcErrorMsg) + "'></message>";
                             msg += "</res>";
                             /* Set the log to NotApproved instead of Failed because of the Data Analysis after the calculations are done.
                              This NotApproved in the log file means that the load diagram has errors that need to be checked but the robot could still be approved.
@@ -304,7 +305,7 @@ namespace RobotLoadPlugIn
                         {
                             // Calculation warning, add warning message
                             calcErrorMsg = rb.GetWarningText();
-                            msg += "<message res='WARNING' msg='" + calcErrorMsg + "'></message>";
+                            msg += "<message res='WARNING' msg='" + System.Security.SecurityElement.Escape(calcErrorMsg) + "'></message>";
                             msg += "</res>";
                             if (msg.Contains("% of max"))
                             {
@@ -961,16 +962,16 @@ namespace RobotLoadPlugIn
 			string data = "<projectdata ";
 			XmlNode workSpace = _XmlDocument.SelectSingleNode("//workspace");
 			XmlNodeList nLProjects = workSpace.SelectNodes("//project");
-			data += "name='" + nLProjects[_projectSelected].Attributes["name"].Value + "'";
-			data += " station='" + nLProjects[_projectSelected].Attributes["station"].InnerText + "'";
-			data += " robotserienumber='" + nLProjects[_projectSelected].Attributes["robotserienumber"].InnerText + "'";
-			data += " robotmodel='" + robotName + "'"; // robot has changed position in xml doc.
+			data += "name='" + System.Security.SecurityElement.Escape(nLProjects[_projectSelected].Attributes["name"].Value) + "'";
+			data += " station='" + System.Security.SecurityElement.Escape(nLProjects[_projectSelected].Attributes["station"].InnerText) + "'";
+			data += " robotserienumber='" + System.Security.SecurityElement.Escape(nLProjects[_projectSelected].Attributes["robotserienumber"].InnerText) + "'";
+			data += " robotmodel='" + System.Security.SecurityElement.Escape(robotName) + "'"; // robot has changed position in xml doc.
             data += " eoatooling=''"; // xml tag needed in PostProc, still in use by customers.
-			data += " processshop='" + nLProjects[_projectSelected].Attributes["processshop"].InnerText + "'";
-			data += " engineer='" + nLProjects[_projectSelected].Attributes["engineer"].InnerText + "'";
-			data += " telephone='" + nLProjects[_projectSelected].Attributes["telephone"].InnerText + "'";
-			data += " email='" + nLProjects[_projectSelected].Attributes["email"].InnerText + "'";
-			data += " remarks='" + nLProjects[_projectSelected].Attributes["remarks"].InnerText + "'";
+			data += " processshop='" + System.Security.SecurityElement.Escape(nLProjects[_projectSelected].Attributes["processshop"].InnerText) + "'";
+			data += " engineer='" + System.Security.SecurityElement.Escape(nLProjects[_projectSelected].Attributes["engineer"].InnerText) + "'";
+			data += " telephone='" + System.Security.SecurityElement.Escape(nLProjects[_projectSelected].Attributes["telephone"].InnerText) + "'";
+			data += " email='" + System.Security.SecurityElement.Escape(nLProjects[_projectSelected].Attributes["email"].InnerText) + "'";
+			data += " remarks='" + System.Security.SecurityElement.Escape(nLProjects[_projectSelected].Attributes["remarks"].InnerText) + "'";
 			data += "></projectdata>";
 			return data;
         }
