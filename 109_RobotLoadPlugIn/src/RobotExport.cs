@@ -31,6 +31,7 @@ namespace RobotLoadPlugIn
 		{
 			InitializeComponent();
 			_XmlDocument = new XmlDocument();
+			_XmlDocument.XmlResolver = null;
 			Text = "Export";
 			_Caption = "&Export";
 			_InWindowList = false;
