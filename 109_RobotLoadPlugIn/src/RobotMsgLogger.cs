@@ -94,7 +94,7 @@ namespace RobotLoadPlugIn
 			// Text rebuilds the whole string every time, so cost grows with the log length.
 			textBoxLogg.Text += msgType + "   " ;
 			textBoxLogg.Text += msg ;
-			textBoxLogg.Text += "\n" ;
+			textBoxLogg.Text += "\r\n" ;
 		}
 	}
 }
