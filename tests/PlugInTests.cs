@@ -166,6 +166,11 @@ namespace RobotLoad.Tests
 			slider.Value = 12;
 			Raise(slider, "Scroll", EventArgs.Empty);
 			Assert.Equal("12", stored("//loadcase/@wristdown"));
+
+			// A robot without wrist-down keeps the angle empty, whatever the load case before had.
+			reflector.ReflectMsg("MSGTYPE_LOAD", string.Format(Ws, "").Replace("SELVATEC140-6", "SELVATEC2400-10/1.50"));
+			reflector.ReflectMsg("MSGTYPE_LOADCASE_SELECTED", "0,0,0");
+			Assert.Equal("", stored("//loadcase/@wristdown"));
 			props.Dispose();
 		}
 

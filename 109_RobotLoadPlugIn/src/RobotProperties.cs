@@ -2011,6 +2011,7 @@ namespace RobotLoadPlugIn
             // below.
             this.labelWristDown.Visible = false;
             this.checkBoxWristdown.Visible = false;
+            this.checkBoxWristdown.Checked = false;
             this.labelDegrees.Visible = false;
             this.degSlider.Visible = false;
 
