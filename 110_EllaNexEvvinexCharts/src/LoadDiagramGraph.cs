@@ -294,7 +294,7 @@ namespace EllaNex.EvvinexCharts {
 			for (int j=0;j<YSeries.Count;j++) {
 				ls = (LineSeries)YSeries[j];
 				YPixel = new double[ls.Data.Count];
-				for (int i=0;i<ls.Data.Count;i++) {
+				for (int i=0;i<ls.Data.Count && i<XPoints.Count;i++) {
 					// Screen Y grows downwards, so GraphOrigin.Y is the bottom of the plot and the
 					// value is subtracted from it. For MinY 0, MaxY 100, GraphOrigin.Y 400 and
 					// GraphExtent.Y 100, a value of 25 lands at 400 - 0.25 * 300 = 325.
