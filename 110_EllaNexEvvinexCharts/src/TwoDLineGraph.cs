@@ -513,9 +513,9 @@ namespace EllaNex.EvvinexCharts
 			{
 				LineSeries ls=(LineSeries)YSeries[i];
 				YVals = new double[ls.Data.Count];
-				// Index j also reads XPoints[j], so every series is expected to hold no more
-				// points than there are x values.
-				for(int j=0;j<ls.Data.Count;j++)
+				// Index j also reads XPoints[j], so points beyond the last x value are not
+				// considered.
+				for(int j=0;j<ls.Data.Count && j<XVals.Length;j++)
 				{
 					// Screen y grows downward, so the value is subtracted from GraphOrigin.Y, the
 					// bottom of the plot. For data 0..100 drawn between y = 400 and y = 50, a
