@@ -490,10 +490,10 @@ namespace EllaNex.EvvinexCharts {
 				// For each position on the series, find the Euclidean distance
 				// by doing a sqrt of the someof the squares of the deltaX and
 				// deltaY in pixels
-				for (int i=0;i<TempSeries.Data.Count; i++) {
+				for (int i=0;i<TempSeries.Data.Count && i<XPoints.Count; i++) {
 					// The distance is measured in pixels, not data units, so the nearest point is
-					// the one nearest on screen however the axes are scaled. Indexing pixelPointsX
-					// by i assumes each series has no more points than XPoints.
+					// the one nearest on screen however the axes are scaled. Series points beyond
+					// the number of X values are skipped.
 					TempDist = Math.Sqrt (	Math.Pow(Math.Abs(posX-pixelPointsX[i]),2) +
 									Math.Pow(Math.Abs(posY-pixelPointsY[i]),2));
 
@@ -529,9 +529,8 @@ namespace EllaNex.EvvinexCharts {
 		/// </summary>
 		private double FindXMin(ArrayList x) {
 
-			// Starts at 2^31, so for an empty list it returns 2147483648. It also misses any value
-			// at or above that bound.
-			double minX = Math.Pow(2,31);
+			// Starts at double.MaxValue, which is what an empty list returns.
+			double minX = double.MaxValue;
 
 			for (int i=0;i<x.Count;i++)
 				if ((double)x[i] < minX)
@@ -566,8 +565,8 @@ namespace EllaNex.EvvinexCharts {
 		private double FindYMin(ArrayList x) {
 
 			// This is the minimum over every point in every series, not per series. It uses the
-			// same 2^31 start as FindXMin.
-			double minY = Math.Pow(2,31);
+			// same double.MaxValue start as FindXMin.
+			double minY = double.MaxValue;
 
 			ScatterSeries TempSeries;
 
@@ -592,8 +591,8 @@ namespace EllaNex.EvvinexCharts {
 		/// </summary>
 		private double FindYMax(ArrayList x) {
 
-			// This is the maximum over all series together, starting from -2^31.
-			double maxY = -Math.Pow(2,31);
+			// This is the maximum over all series together, starting from double.MinValue.
+			double maxY = double.MinValue;
 
 			ScatterSeries TempSeries;
 
@@ -608,7 +607,7 @@ namespace EllaNex.EvvinexCharts {
 
 			}
 
-			// When no series exists, this returns -2^31 while FindYMin returns 2^31.
+			// When no series exists, this returns double.MinValue while FindYMin returns double.MaxValue.
 			return maxY;
 
 		}
