@@ -79,6 +79,7 @@ namespace RobotLoad
 
             //create workspace xmldocument
             this._XmlDocument = new XmlDocument();
+            this._XmlDocument.XmlResolver = null;
             _fileTypeWorkspace = "";
             
             this.robotWorkspace = new RobotWorkspace();

@@ -143,6 +143,7 @@ namespace RobotLoadPlugIn
 			InitializeComponent();
 			InWindowList = false;
             _XmlDocument = new XmlDocument();
+            _XmlDocument.XmlResolver = null;
             PropertiesUI();
 			#region Test with Chart
             // Sample data so the bar chart is not empty before the first calculation result

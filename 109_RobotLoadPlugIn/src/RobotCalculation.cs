@@ -132,6 +132,7 @@ namespace RobotLoadPlugIn
 			InitializeComponent();
 
             _XmlDocument = new XmlDocument();
+            _XmlDocument.XmlResolver = null;
 			this.Text = "Calculate";
 			_Caption = "&Calculate";
 

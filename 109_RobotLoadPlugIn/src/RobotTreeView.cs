@@ -93,6 +93,7 @@ namespace RobotLoadPlugIn
             InitializeComponent();
 
             _XmlDocument = new XmlDocument();
+            _XmlDocument.XmlResolver = null;
             
             this.Text = "RobotWorkspace";
             _Caption = "&RobotWorkspace";
