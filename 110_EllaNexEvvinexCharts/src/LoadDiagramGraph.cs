@@ -324,7 +324,7 @@ namespace EllaNex.EvvinexCharts {
 
 		//Method to Find Minimum for an ArrayList of double
 		private double FindXMin(ArrayList x) {
-			double Min = Math.Pow(2,31);
+			double Min = double.MaxValue;
 			for (int i=0;i<x.Count;i++) {
 				if ((double)x[i] < Min)
 					Min = (double)x[i];
@@ -334,7 +334,7 @@ namespace EllaNex.EvvinexCharts {
 
 		//Method to Find Maximum for an ArrayList of double
 		private double FindXMax(ArrayList x) {
-			double Max = -Math.Pow(2,31);
+			double Max = double.MinValue;
 			for (int i=0;i<x.Count;i++) {
 				if ((double)x[i] > Max)
 					Max = (double)x[i];
@@ -345,10 +345,10 @@ namespace EllaNex.EvvinexCharts {
 
 		/// <summary>
 		/// Scans every value of every series; with no series, or only empty ones, the start value
-		/// 2^31 is returned.
+		/// double.MaxValue is returned.
 		/// </summary>
 		private double FindYMin(ArrayList x) {
-			double Min = Math.Pow(2, 31);
+			double Min = double.MaxValue;
 			for (int i=0;i<x.Count;i++) {
 				LineSeries y = (LineSeries)x[i];
 				ArrayList z = y.Data;
@@ -362,10 +362,10 @@ namespace EllaNex.EvvinexCharts {
 
 		/// <summary>
 		/// Scans every value of every series; with no series, or only empty ones, the start value
-		/// -2^31 is returned.
+		/// double.MinValue is returned.
 		/// </summary>
 		private double FindYMax(ArrayList x) {
-			double Max = -Math.Pow(2, 31);
+			double Max = double.MinValue;
 			for (int i=0;i<x.Count;i++) {
 				LineSeries y = (LineSeries)x[i];
 				ArrayList z = y.Data;

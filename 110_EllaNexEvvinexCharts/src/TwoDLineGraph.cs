@@ -547,22 +547,22 @@ namespace EllaNex.EvvinexCharts
 		#region Private Functions
 		#region Finding Max/Min values...just MAX and MIN
 		/// <summary>
-		/// An empty list returns 2^31 itself, since nothing replaces the starting value.
+		/// An empty list returns double.MaxValue itself, since nothing replaces the starting value.
 		/// </summary>
 		private double FindXMin(ArrayList x)
 		{
-			double temp=System.Math.Pow(2,31);
+			double temp=double.MaxValue;
 			for(int i=0;i<x.Count;i++)
 				if((double)x[i]<temp)
 					temp=(double)x[i];
 			return temp;
 		}
 		/// <summary>
-		/// An empty list returns -2^31, the starting value.
+		/// An empty list returns double.MinValue, the starting value.
 		/// </summary>
 		private double FindXMax(ArrayList x)
 		{
-			double temp=-System.Math.Pow(2,31);
+			double temp=double.MinValue;
 			for(int i=0;i<x.Count;i++)
 				if((double)x[i]>temp)
 					temp=(double)x[i];
@@ -570,11 +570,11 @@ namespace EllaNex.EvvinexCharts
 		}
 		/// <summary>
 		/// Searches every point of every series, so the result is the lowest value on the whole
-		/// chart. With no series or no data it returns 2^31.
+		/// chart. With no series or no data it returns double.MaxValue.
 		/// </summary>
 		private double FindYMin(ArrayList x)
 		{
-			double temp=System.Math.Pow(2,31);
+			double temp=double.MaxValue;
 			ArrayList z;
 			LineSeries z1;
 			for(int i=0;i<x.Count;i++)
@@ -588,11 +588,11 @@ namespace EllaNex.EvvinexCharts
 			return temp;
 		}
 		/// <summary>
-		/// Highest value across all series; with no data it returns -2^31.
+		/// Highest value across all series; with no data it returns double.MinValue.
 		/// </summary>
 		private double FindYMax(ArrayList x)
 		{
-			double temp=-System.Math.Pow(2,31);
+			double temp=double.MinValue;
 			ArrayList z;
 			LineSeries z1;
 			for(int i=0;i<x.Count;i++)

@@ -547,9 +547,8 @@ namespace EllaNex.EvvinexCharts {
 		/// </summary>
 		private double FindXMax(ArrayList x) {
 
-			// Starts at -2^31, so for an empty list it returns -2147483648. Any value at or below
-			// that bound is ignored.
-			double maxX = -Math.Pow(2,31);
+			// Starts at double.MinValue, which is what an empty list returns.
+			double maxX = double.MinValue;
 
 			for (int i=0;i<x.Count;i++)
 				if ((double)x[i] > maxX)

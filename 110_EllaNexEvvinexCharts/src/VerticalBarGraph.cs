@@ -163,8 +163,8 @@ namespace EllaNex.EvvinexCharts
 			// and MaxXDraw keep whatever values they had.
 			if(AutoScale)
 			{
-				// With an empty array, FindXMax returns its sentinel -2^31 and FindXMin returns
-				// 2^31, so the range comes out inverted.
+				// With an empty array, FindXMax returns its sentinel double.MinValue and FindXMin
+				// returns double.MaxValue, so the range comes out inverted.
 				MaxXDraw = FindXMax(XPoints);
 				MinXDraw = FindXMin(XPoints);
 			}
@@ -380,12 +380,11 @@ namespace EllaNex.EvvinexCharts
 
 		#region FindXMin(ArrayList x)
 		/// <summary>
-		/// A linear scan that starts from 2^31 rather than double.MaxValue. A list with no values,
-		/// or with values all at or above 2^31, returns 2^31.
+		/// A linear scan that starts from double.MaxValue, which a list with no values returns.
 		/// </summary>
 		private double FindXMin(ArrayList x)
 		{
-			double minVal = Math.Pow(2, 31);
+			double minVal = double.MaxValue;
 			for(int i = 0; i < x.Count; i++)
 				if((double)x[i] < minVal)
 					minVal = (double)x[i];
@@ -395,12 +394,12 @@ namespace EllaNex.EvvinexCharts
 
 		#region FindXMax(ArrayList x)
 		/// <summary>
-		/// Starts from -2^31. An empty list returns -2^31, so the max is below the min from
-		/// FindXMin.
+		/// Starts from double.MinValue. An empty list returns double.MinValue, so the max is below
+		/// the min from FindXMin.
 		/// </summary>
 		private double FindXMax(ArrayList x)
 		{
-			double maxVal = -Math.Pow(2, 31);
+			double maxVal = double.MinValue;
 			for(int i = 0; i < x.Count; i++)
 				if((double)x[i] > maxVal)
 					maxVal = (double)x[i];
@@ -411,11 +410,11 @@ namespace EllaNex.EvvinexCharts
 		#region FindYMin(ArrayList x)
 		/// <summary>
 		/// Scans every value in every BarSeries. With no series, or only empty ones, the result is
-		/// the 2^31 sentinel.
+		/// the double.MaxValue sentinel.
 		/// </summary>
 		private double FindYMin(ArrayList x)
 		{
-			double minVal = Math.Pow(2, 31);
+			double minVal = double.MaxValue;
 			for(int i = 0; i < x.Count; i++)
 			{
 				ArrayList yPoints;
@@ -433,11 +432,11 @@ namespace EllaNex.EvvinexCharts
 
 		#region FindYMax(ArrayList x)
 		/// <summary>
-		/// The mirror of FindYMin. With no data it returns -2^31.
+		/// The mirror of FindYMin. With no data it returns double.MinValue.
 		/// </summary>
 		private double FindYMax(ArrayList x)
 		{
-			double maxVal = -Math.Pow(2, 31);
+			double maxVal = double.MinValue;
 			for(int i = 0; i < x.Count; i++)
 			{
 				ArrayList yPoints;
