@@ -5,9 +5,9 @@ namespace SELVATEC
 /// Fixed parameter set for one robot model; it only fills the RbtDa fields inherited from
 /// RobotCalc, so every value applies to this model alone.
 /// </summary>
-public class DorreNo : RobotCalc.RobotCalc
+public class SELVATEC6640DP6_150_255_Robot : RobotCalc.RobotCalc
 {
-	public DorreNo():base()
+	public SELVATEC6640DP6_150_255_Robot():base()
 	{
     		_rbInfo="SELVATEC 6640DP6 -150/2.55";
 		// Lengths are given in millimetres and divided by 1e3 to store metres, e.g. 349 becomes

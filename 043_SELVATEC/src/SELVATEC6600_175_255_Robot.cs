@@ -4,9 +4,9 @@ namespace SELVATEC
     /// Only the constructor is defined. Every value is written into the inherited RbtDa, so this
     /// type only supplies data for the calculations in RobotCalc.
     /// </summary>
-    public class ObriTro : global::RobotCalc.RobotCalc
+    public class SELVATEC6600_175_255_Robot : global::RobotCalc.RobotCalc
     {
-        public ObriTro()
+        public SELVATEC6600_175_255_Robot()
         {
             // The "/2.55" suffix matches wrist_reach below. Keep the two in step if the model
             // changes.

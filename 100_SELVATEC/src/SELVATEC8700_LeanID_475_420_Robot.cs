@@ -5,14 +5,14 @@ namespace SELVATEC
     /// <summary>
     /// Fixed data set for one robot model, handed to the RobotCalc base through _rbInfo and RbtDa.
     /// </summary>
-    public class ZalvoVel
+    public class SELVATEC8700_LeanID_475_420_Robot
       : RobotCalc
     {
       /// <summary>
       /// Only assignments happen here, so each value must match its counterpart where the two are
       /// meant to agree.
       /// </summary>
-      public ZalvoVel()
+      public SELVATEC8700_LeanID_475_420_Robot()
       {
         _rbInfo = "SELVATEC 8700-475/4.2 LeanID";
         RbtDa.L_tilthus = 0.505;

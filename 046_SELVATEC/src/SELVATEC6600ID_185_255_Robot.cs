@@ -4,9 +4,9 @@ namespace SELVATEC
 	/// Parameter set for one robot model; every value is assigned in the constructor, so each new
 	/// instance carries the same fixed data in RbtDa.
 	/// </summary>
-	public class IxlaVex : RobotCalc.RobotCalc
+	public class SELVATEC6600ID_185_255_Robot : RobotCalc.RobotCalc
 	{
-		public IxlaVex()
+		public SELVATEC6600ID_185_255_Robot()
 		{
 			// This text identifies the model that these parameters describe, so it must change
 			// together with the values below.

@@ -7,9 +7,9 @@ namespace SELVATEC
     /// Supplies only the fixed limit data for one robot model; the load-check math lives in
     /// RobotCalc, which reads these RbtDa fields.
     /// </summary>
-    public class BraleZa : RobotCalc.RobotCalc
+    public class SELVATEC6650S_LeanID_190_300_Robot : RobotCalc.RobotCalc
     {
-       public BraleZa(): base()
+       public SELVATEC6650S_LeanID_190_300_Robot(): base()
 		{
 			// Model label reported with results; the numeric values below belong to this model
 			// only.

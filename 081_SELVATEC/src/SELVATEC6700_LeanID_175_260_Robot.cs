@@ -8,13 +8,13 @@ namespace SELVATEC
    /// Fixed data for the SELVATEC 6700 -175/2.60 LeanID model, handed to the shared RobotCalc
    /// engine.
    /// </summary>
-   public class CaldeNo : RobotCalc.RobotCalc
+   public class SELVATEC6700_LeanID_175_260_Robot : RobotCalc.RobotCalc
    {
       /// <summary>
       /// The base constructor runs before this body, so every value set here replaces any default
       /// the base assigned.
       /// </summary>
-      public CaldeNo()
+      public SELVATEC6700_LeanID_175_260_Robot()
          : base()
       {
          _rbInfo = "SELVATEC 6700 -175/2.60 LeanID";

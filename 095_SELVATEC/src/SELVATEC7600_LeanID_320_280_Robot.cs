@@ -4,9 +4,9 @@ namespace SELVATEC
     /// Holds the fixed limits of one robot model; the shared base class runs the payload and tool
     /// checks against these values.
     /// </summary>
-    public class CalnoVo : RobotCalc.RobotCalc
+    public class SELVATEC7600_LeanID_320_280_Robot : RobotCalc.RobotCalc
     {
-        public CalnoVo()
+        public SELVATEC7600_LeanID_320_280_Robot()
         {
             this._rbInfo = "SELVATEC 7600-320/2.80 LeanID";
             RbtDa.L_tilthus = 0.404;

@@ -6,9 +6,9 @@ namespace SELVATEC
 	/// Configuration for one robot model and arm variant; the shared RobotCalc engine reads these
 	/// RbtDa values to check whether a payload and tool fit the limits.
 	/// </summary>
-	public class PribeBex : RobotCalc.RobotCalc
+	public class SELVATEC6700_LeanID_220_300_Robot : RobotCalc.RobotCalc
 	{
-		public PribeBex()
+		public SELVATEC6700_LeanID_220_300_Robot()
 		{
 			_rbInfo = "SELVATEC 6700 -220/3.00 LeanID";
 			RbtDa.L_tilthus = 0.38;
