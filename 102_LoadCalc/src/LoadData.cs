@@ -253,7 +253,7 @@ namespace LoadCalc
         /// <param name="poseOfOther">Position the other load is placed at.</param>
         public void Add(LoadData other, Pose poseOfOther)
         {
-            // The combined cog stays at the origin when the total mass is at most EPS5 (0.0001
+            // The combined cog stays at the origin when the total mass is at most EPS4 (0.0001
             // kg), which also avoids division by zero.
             double cx = 0;
             double cy = 0;
@@ -262,68 +262,65 @@ namespace LoadCalc
             CentralInertia ci = new CentralInertia();
 
             // this load
-            double mb = this.mass;
+            double massA = this.mass;
             double xA = this.cog.x;
             double yA = this.cog.y;
             double zA = this.cog.z;
 
             // the other load, expressed in the frame of this load
-            double ma = other.mass;
+            double massB = other.mass;
             // The other load's cog and axes are moved into this load's frame, so every position
             // below is in one frame.
             Pose B = poseOfOther.Multiply(other.Pose);
 
-            double x1 = B.pos.x;
-            double y1 = B.pos.y;
-            double z1 = B.pos.z;
+            double xB = B.pos.x;
+            double yB = B.pos.y;
+            double zB = B.pos.z;
 
             // The rotation turns the other load's inertia tensor into this frame: for each
             // entry, sum over k and l of r_ik * I_kl * r_jl.
             RotMatrix rotB = B.orient.ToRotMatrix();
 
-            double otherIx = other.ix;
-            double otherIy = other.iy;
-            double otherIz = other.iz;
-            double[] otherI = RotateInertia(rotB, otherIx, otherIy, otherIz, other.ixy, other.iyz, other.izx);
+            double[] otherI = RotateInertia(rotB, other.ix, other.iy, other.iz, other.ixy, other.iyz, other.izx);
             // This load's inertia is given along its own aom axes and is turned into the same frame.
             double[] thisI = RotateInertia(this.aom.ToRotMatrix(), this.ix, this.iy, this.iz, this.ixy, this.iyz, this.izx);
 
             // combined centre of gravity
-            double totmass = ma + mb;
-            if (totmass > EPS5)
+            double totmass = massB + massA;
+            if (totmass > EPS4)
             {
                 // Mass-weighted mean, e.g. 2 kg at x=0 and 1 kg at x=3 give cx = (3*1 + 0*2)/3 =
                 // 1.
-                cx = (x1 * ma + mb * xA) / totmass;
-                cy = (y1 * ma + mb * yA) / totmass;
-                cz = (z1 * ma + mb * zA) / totmass;
+                cx = (xB * massB + massA * xA) / totmass;
+                cy = (yB * massB + massA * yA) / totmass;
+                cz = (zB * massB + massA * zA) / totmass;
             }
 
             // offsets from the combined centre of gravity
             double dxA = xA - cx;
             double dyA = yA - cy;
             double dzA = zA - cz;
-            double dxB = x1 - cx;
-            double dyB = y1 - cy;
-            double dzB = z1 - cz;
+            double dxB = xB - cx;
+            double dyB = yB - cy;
+            double dzB = zB - cz;
 
             // Calculation of Ixx, Ixy and Izx
             ci.inertia[0] = otherI[0] + thisI[0]
-                            + ma * (dyB * y1 + dzB * z1) + mb * (dyA * yA + dzA * zA);
+                            + massB * (dyB * yB + dzB * zB) + massA * (dyA * yA + dzA * zA);
             ci.inertia[3] = otherI[3] + thisI[3]
-                            + ma * (-dxB * y1) + mb * (-dxA * yA);
+                            + massB * (-dxB * yB) + massA * (-dxA * yA);
             ci.inertia[5] = otherI[5] + thisI[5]
-                            + ma * (-dxB * z1) + mb * (-dxA * zA);
+                            + massB * (-dxB * zB) + massA * (-dxA * zA);
 
             // Calculation of Iyy and Iyz
             ci.inertia[1] = otherI[1] + thisI[1]
-                            + ma * (dxB * x1 + dzB * z1) + mb * (dxA * xA + dzA * zA);
+                            + massB * (dxB * xB + dzB * zB) + massA * (dxA * xA + dzA * zA);
             ci.inertia[4] = otherI[4] + thisI[4]
-                            + ma * (-dyB * z1) + mb * (-dyA * zA);
+                            + massB * (-dyB * zB) + massA * (-dyA * zA);
 
             // Calculation of Izz
             ci.inertia[2] = otherI[2] + thisI[2]
-                            + ma * (dxB * x1 + dyB * y1) + mb * (dxA * xA + dyA * yA);
+                            + massB * (dxB * xB + dyB * yB) + massA * (dxA * xA + dyA * yA);
 
             // The cog is written only after every term has used the old values xA, yA, zA.
             this.cog.x = cx;
@@ -331,7 +328,7 @@ namespace LoadCalc
             this.cog.z = cz;
             // The combined inertia is expressed along the axes of this frame.
             this.aom = new Quaternion();
-            this.mass = ma + mb;
+            this.mass = massB + massA;
             // Rounding can push a zero moment slightly below zero; values between -1e-5 and 0 are
             // set to 0 so they are not reported as negative.
             this.ix = AdjustSmallNegativeValues(ci.inertia[0]);
@@ -352,8 +349,8 @@ namespace LoadCalc
 
         public static bool Equals(LoadData value1, LoadData value2)
         {
-            // This local EPS5 (1e-5) hides the class constant of 0.0001, so mass is compared more
-            // tightly than the zero-mass check in Add.
+            // This local EPS5 (1e-5) is below the class constant EPS4 (0.0001), so mass is compared
+            // more tightly than the zero-mass check in Add.
             double EPS5 = 1e-5;
             double EPSINERTIA = 1e-3;
             if (Math.Abs(value1.mass - value2.mass) > EPS5 ||   //values are in kg
@@ -493,7 +490,7 @@ namespace LoadCalc
         /// <summary>
         /// A zero-mass threshold for the combined cog in Add, in kg.
         /// </summary>
-        private const double EPS5 = 0.0001;
+        private const double EPS4 = 0.0001;
         
         #endregion
     }
