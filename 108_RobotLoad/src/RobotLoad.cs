@@ -133,7 +133,7 @@ namespace RobotLoad
             this.args = args;
         }
 
-        private void RobotLoad_Load(object sender, EventArgs e)
+        private void RobotLoad_Shown(object sender, EventArgs e)
         {
             // Stored settings are pushed into the static LoadCalc options before any workspace is
             // opened. RobotLoad_Closing writes changed values back.
@@ -859,7 +859,7 @@ namespace RobotLoad
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.RobotLoad_DragEnter);
             // Shown, not Load: only then do the plug-in windows have handles under Mono, and the tree
             // view reports the selections of a batch run only with a handle.
-            this.Shown += new System.EventHandler(this.RobotLoad_Load);
+            this.Shown += new System.EventHandler(this.RobotLoad_Shown);
             this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.PerformLayout();
             this.toolStripContainer1.ResumeLayout(false);

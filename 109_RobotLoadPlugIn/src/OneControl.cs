@@ -481,9 +481,9 @@ namespace RobotLoadPlugIn
             // depth.
             string msg = CreateNodeSelected(treeNode);
             string msg1 = msg.Remove(msg.Length - 1, 1);
-            const string setete = ",";
-            char[] trimChars = setete.ToCharArray();
-            string[] tokens = msg1.Split(trimChars);
+            const string separator = ",";
+            char[] delimiters = separator.ToCharArray();
+            string[] tokens = msg1.Split(delimiters);
             int loadCaseNumber = 0;
             int loadNumber = 0;
             // Depth 1 is the workspace, 2 a project, 3 a robot or load case, and 4 a load.
@@ -1549,11 +1549,11 @@ namespace RobotLoadPlugIn
 
         private void ProjectSelected(string msg)
         {
-            const string ham = ",";
-            char[] trimChars = ham.ToCharArray();
+            const string separator = ",";
+            char[] delimiters = separator.ToCharArray();
             // tokens[1] is the project position. The raw path still ends with a comma, so the last
             // token is empty and is not used.
-            string[] tokens = msg.Split(trimChars);
+            string[] tokens = msg.Split(delimiters);
 
             XmlNode xmlWorkspaceNode = _XmlDocument.SelectSingleNode("//workspace");
             // "//project" collects every project element in the document order. That order must
@@ -1577,9 +1577,9 @@ namespace RobotLoadPlugIn
 
         private void LoadCaseSelected(string msg)
         {
-            const string ham = ",";
-            char[] trimChars = ham.ToCharArray();
-            string[] tokens = msg.Split(trimChars);
+            const string separator = ",";
+            char[] delimiters = separator.ToCharArray();
+            string[] tokens = msg.Split(delimiters);
 
             XmlNode xmlWorkspaceNode = _XmlDocument.SelectSingleNode("//workspace");
             XmlNodeList xmlProject = xmlWorkspaceNode.SelectNodes("//project");
@@ -1619,9 +1619,9 @@ namespace RobotLoadPlugIn
         /// <param name="msg"></param>
         private void RobotSelected(string msg)
         {
-            const string ham = ",";
-            char[] trimChars = ham.ToCharArray();
-            string[] tokens = msg.Split(trimChars);
+            const string separator = ",";
+            char[] delimiters = separator.ToCharArray();
+            string[] tokens = msg.Split(delimiters);
 
             XmlNode xmlWorkspaceNode = _XmlDocument.SelectSingleNode("//workspace");
             XmlNodeList xmlProject = xmlWorkspaceNode.SelectNodes("//project");
@@ -1641,9 +1641,9 @@ namespace RobotLoadPlugIn
 
         private void LoadSelected(string msg)
         {
-            const string ham = ",";
-            char[] trimChars = ham.ToCharArray();
-            string[] tokens = msg.Split(trimChars);
+            const string separator = ",";
+            char[] delimiters = separator.ToCharArray();
+            string[] tokens = msg.Split(delimiters);
 
             XmlNode xmlWorkspaceNode = _XmlDocument.SelectSingleNode("//workspace");
             XmlNodeList xmlProject = xmlWorkspaceNode.SelectNodes("//project");

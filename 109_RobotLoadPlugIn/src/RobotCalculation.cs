@@ -466,7 +466,7 @@ namespace RobotLoadPlugIn
         }
 
         /// <summary>
-        /// Checks if num contains only Ixed, rightSep or especial characters
+        /// Checks if num contains only digits, rightSep or the minus sign
         /// </summary>
         private bool IsAllNumbers(string num, string rightSep)
         {
@@ -474,11 +474,11 @@ namespace RobotLoadPlugIn
 
             rightSep = ci.NumberFormat.NumberDecimalSeparator;
                        
-            string caracterIx = "-";
+            string minusSign = "-";
 
             for (int i = 0; i < num.Length; i++)
             {
-                if (!Char.IsNumber(num[i]) && num[i] != rightSep[0] && num[i] != caracterIx[0])
+                if (!Char.IsNumber(num[i]) && num[i] != rightSep[0] && num[i] != minusSign[0])
                 {
                     return false;
                 }
@@ -658,8 +658,8 @@ namespace RobotLoadPlugIn
             _robotFile = robot.Attributes["file"].Value;
             if (string.IsNullOrEmpty(_robotFile))
             {
-                DirectoryInfo planefolder = new DirectoryInfo(ExecutingFolder);
-                FileInfo[] robotfiles = planefolder.GetFiles(ext, SearchOption.AllDirectories);
+                DirectoryInfo executingDir = new DirectoryInfo(ExecutingFolder);
+                FileInfo[] robotfiles = executingDir.GetFiles(ext, SearchOption.AllDirectories);
                 if (robotfiles != null && robotfiles.Length > 0)
                 {
                     string file = GetRobotFile(robotfiles, _robotName);

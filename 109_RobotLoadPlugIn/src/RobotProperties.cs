@@ -26,7 +26,7 @@ namespace RobotLoadPlugIn
         #region Form controls
         private System.Windows.Forms.TextBox textBox1;
         private ProjectProperties groupBoxProject;
-        private System.Windows.Forms.ToolStripMenuItem PropetiesMenu;
+        private System.Windows.Forms.ToolStripMenuItem PropertiesMenu;
         #endregion
 
         private System.Xml.XmlDocument _XmlDocument;
@@ -209,9 +209,9 @@ namespace RobotLoadPlugIn
             groupBoxTextData.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             groupBoxWorkspace.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
-            PropetiesMenu = new ToolStripMenuItem();
-            PropetiesMenu.Text = "&Calculate";
-            this.PropetiesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            PropertiesMenu = new ToolStripMenuItem();
+            PropertiesMenu.Text = "&Calculate";
+            this.PropertiesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 new ToolStripMenuItem("&Run Calculation", null,
                     new System.EventHandler(this.menuCalc_Click)) });
 
@@ -1684,7 +1684,7 @@ namespace RobotLoadPlugIn
         /// True while the wrist-down box is ticked; it decides whether the slider value or an empty
         /// string is stored.
         /// </summary>
-        public bool WritstDownMode
+        public bool WristDownMode
         {
             get { return this.checkBoxWristdown.Checked; }
         }
@@ -1741,7 +1741,7 @@ namespace RobotLoadPlugIn
                 // panel. All panels sit at (8,8), so one at a time is visible.
                 textBox1.Text = msg;
                 WorkspaceSelected(msg);
-                PropetiesMenu.Enabled = false;
+                PropertiesMenu.Enabled = false;
                 groupBoxLoadCase.Visible = false;
                 groupBoxLoad.Visible = false;
                 groupBoxProject.Visible = false;
@@ -1761,7 +1761,7 @@ namespace RobotLoadPlugIn
             {
                 textBox1.Text = msg;
                 ProjectSelected(msg);
-                PropetiesMenu.Enabled = false;
+                PropertiesMenu.Enabled = false;
                 groupBoxLoadCase.Visible = false;
                 groupBoxLoad.Visible = false;
                 groupBoxProject.Visible = true;
@@ -1780,7 +1780,7 @@ namespace RobotLoadPlugIn
                 textBox1.Text = msg;
                 LoadCaseSelected(msg);
                 CalcLoadData();
-                PropetiesMenu.Enabled = true;
+                PropertiesMenu.Enabled = true;
                 groupBoxLoadCase.Visible = true;
                 groupBoxLoad.Visible = false;
                 groupBoxProject.Visible = false;
@@ -1798,7 +1798,7 @@ namespace RobotLoadPlugIn
             {
                 textBox1.Text = msg;
                 RobotSelected(msg);
-                PropetiesMenu.Enabled = false;
+                PropertiesMenu.Enabled = false;
                 groupBoxLoadCase.Visible = false;
                 groupBoxLoad.Visible = false;
                 groupBoxProject.Visible = false;
@@ -1815,7 +1815,7 @@ namespace RobotLoadPlugIn
             {
                 textBox1.Text = msg;
                 LoadSelected(msg);
-                PropetiesMenu.Enabled = false;
+                PropertiesMenu.Enabled = false;
                 groupBoxLoadCase.Visible = false;
                 groupBoxLoad.Visible = true;
                 groupBoxProject.Visible = false;
@@ -1849,7 +1849,7 @@ namespace RobotLoadPlugIn
                 // The TCP panel reads the same load node as the load panel, so LoadSelected fills
                 // both.
                 LoadSelected(msg);
-                PropetiesMenu.Enabled = false;
+                PropertiesMenu.Enabled = false;
                 groupBoxLoadCase.Visible = false;
                 groupBoxLoad.Visible = false;
                 groupBoxProject.Visible = false;
@@ -1880,7 +1880,7 @@ namespace RobotLoadPlugIn
             {
                 textBox1.Text = msg;
                 GetDataFromTextSelected(msg);
-                PropetiesMenu.Enabled = false;
+                PropertiesMenu.Enabled = false;
                 groupBoxLoadCase.Visible = false;
                 groupBoxLoad.Visible = false;
                 groupBoxProject.Visible = false;
@@ -1932,7 +1932,7 @@ namespace RobotLoadPlugIn
         case "MSGTYPE_CLOSE":
 
             {
-                PropetiesMenu.Enabled = false;
+                PropertiesMenu.Enabled = false;
                 groupBoxLoadCase.Visible = false;
                 groupBoxLoad.Visible = false;
                 groupBoxProject.Visible = false;
@@ -1968,17 +1968,17 @@ namespace RobotLoadPlugIn
         {
             // Seperate message with comma
             String sep = ",";
-            char[] obsjSep = sep.ToCharArray();
+            char[] delimiters = sep.ToCharArray();
 
             // The message is "0,project,loadcase[,load]". Field 0 is not read here; fields 1 to 3
             // are zero-based indices into the node lists below.
-            String[] data = msg.Split(obsjSep);
+            String[] data = msg.Split(delimiters);
 
-            System.Xml.XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+            System.Xml.XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
             // "//project" searches the whole document, so the index counts projects in document
             // order.
-            System.Xml.XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+            System.Xml.XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
             this.groupBoxProject.ProjectName = nodeProject[int.Parse(data[1])].Attributes["name"].Value;
             this.groupBoxProject.Station = nodeProject[int.Parse(data[1])].Attributes["station"].InnerText;
@@ -2017,13 +2017,13 @@ namespace RobotLoadPlugIn
 
             // Seperate message with comma
             String sep = ",";
-            char[] obsjSep = sep.ToCharArray();
+            char[] delimiters = sep.ToCharArray();
 
-            String[] data = msg.Split(obsjSep);
+            String[] data = msg.Split(delimiters);
 
-            System.Xml.XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+            System.Xml.XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
-            System.Xml.XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+            System.Xml.XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
             System.Xml.XmlNode parentProjectNode = nodeProject[int.Parse(data[1])];
             System.Xml.XmlNodeList nodeLoadCase = parentProjectNode.SelectNodes("loadcase");
@@ -2052,9 +2052,9 @@ namespace RobotLoadPlugIn
                 // write back.
                 this.checkBoxWristdown.Checked = wristDown != "";
 
-                this.labelDegrees.Visible = this.WritstDownMode;
-                this.degSlider.Visible = this.WritstDownMode;
-                if (this.WritstDownMode)
+                this.labelDegrees.Visible = this.WristDownMode;
+                this.degSlider.Visible = this.WristDownMode;
+                if (this.WristDownMode)
                 {
                     this.degSlider.SetValue(wristDown);
 
@@ -2083,13 +2083,13 @@ namespace RobotLoadPlugIn
         {
             // Seperate message with comma
             String sep = ",";
-            char[] obsjSep = sep.ToCharArray();
+            char[] delimiters = sep.ToCharArray();
 
-            String[] data = msg.Split(obsjSep);
+            String[] data = msg.Split(delimiters);
 
-            System.Xml.XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+            System.Xml.XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
-            System.Xml.XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+            System.Xml.XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
             System.Xml.XmlNode parentProjectNode = nodeProject[int.Parse(data[1])];
 
@@ -2113,13 +2113,13 @@ namespace RobotLoadPlugIn
         {
             // Seperate message with comma
             String sep = ",";
-            char[] obsjSep = sep.ToCharArray();
+            char[] delimiters = sep.ToCharArray();
 
-            String[] data = msg.Split(obsjSep);
+            String[] data = msg.Split(delimiters);
 
-            System.Xml.XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+            System.Xml.XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
-            System.Xml.XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+            System.Xml.XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
             // Declaring Variables
             System.Xml.XmlNode parentProjectNode = nodeProject[int.Parse(data[1])];
@@ -2316,9 +2316,9 @@ namespace RobotLoadPlugIn
             // shows as a single ampersand.
             this.buttonTextDataClose.Text = this.labelTextDataGet.Text;
 
-            System.Xml.XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+            System.Xml.XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
-            System.Xml.XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+            System.Xml.XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
             // Declaring Variables
             System.Xml.XmlNode parentProjectNode = nodeProject[this._projectSelected];
@@ -2535,9 +2535,9 @@ namespace RobotLoadPlugIn
         {
             if (_textIsChanged)
             {
-                System.Xml.XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+                System.Xml.XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
-                System.Xml.XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+                System.Xml.XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
                 nodeProject[this._projectSelected].Attributes["name"].InnerText = groupBoxProject.ProjectName;
                 nodeProject[this._projectSelected].Attributes["station"].InnerText = groupBoxProject.Station;
@@ -2570,8 +2570,8 @@ namespace RobotLoadPlugIn
         {
             if (_textIsChanged)
             {
-                XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
-                XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+                XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
+                XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
                 XmlNode parentProjectNode = nodeProject[this._projectSelected];
                 XmlNodeList nodeLoadCase = parentProjectNode.SelectNodes("loadcase");
@@ -2581,7 +2581,7 @@ namespace RobotLoadPlugIn
                 String currendWristDown = nodeLoadCase[this._loadCaseSelected].Attributes["wristdown"].InnerText;
 
                 nodeLoadCase[this._loadCaseSelected].Attributes["name"].InnerText = textBoxLoadCaseName.Text;
-                if (WritstDownMode)
+                if (WristDownMode)
                 {
                     nodeLoadCase[this._loadCaseSelected].Attributes["wristdown"].InnerText = this.degSlider.GetValue();
                 }
@@ -2632,9 +2632,9 @@ namespace RobotLoadPlugIn
                 this._tabIndex = control.TabIndex;
 
                 // Selects the root node
-                XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+                XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
-                XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+                XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
                 // Declaring Variables
                 XmlNode parentProjectNode = nodeProject[this._projectSelected];
@@ -2730,9 +2730,9 @@ namespace RobotLoadPlugIn
                 this._tabIndexTCP = control.TabIndex;
 
                 // Selects the root node
-                XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+                XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
-                XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+                XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
                 // Declaring Variables
                 XmlNode parentProjectNode = nodeProject[this._projectSelected];
@@ -2804,9 +2804,9 @@ namespace RobotLoadPlugIn
                     // This name is kept if the assembly contains no robot type.
                     string robotName ="choose robot";
 
-                    System.Xml.XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
+                    System.Xml.XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
 
-                    System.Xml.XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+                    System.Xml.XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
 
                     // Declaring Variables
                     System.Xml.XmlNode parentProjectNode = nodeProject[this._projectSelected];
@@ -2853,8 +2853,8 @@ namespace RobotLoadPlugIn
         {   
             LoadData loadData = new LoadData();
 
-            XmlNode xmlLiving = _XmlDocument.SelectSingleNode("//workspace");
-            XmlNodeList nodeProject = xmlLiving.SelectNodes("//project");
+            XmlNode workspaceNode = _XmlDocument.SelectSingleNode("//workspace");
+            XmlNodeList nodeProject = workspaceNode.SelectNodes("//project");
             XmlNode nodeProjectSelected = nodeProject[this._projectSelected];
             XmlNodeList nodeLoadCases = nodeProjectSelected.SelectNodes("loadcase");
             XmlNodeList nodeLoads = nodeLoadCases[this._loadCaseSelected].SelectNodes("load");
@@ -2921,8 +2921,8 @@ namespace RobotLoadPlugIn
             // Ignored while LoadCaseSelected sets the box from the XML.
             if(!_isInitializing)
             {
-                this.degSlider.Visible = this.WritstDownMode;
-                this.labelDegrees.Visible = this.WritstDownMode;
+                this.degSlider.Visible = this.WristDownMode;
+                this.labelDegrees.Visible = this.WristDownMode;
                 this._textIsChanged = true;
                 // A tick commits at once. Without a tick the slider and its label are hidden and
                 // wristdown is stored empty.
