@@ -501,13 +501,13 @@ namespace RobotCalcPST
             }
 
             //Maximum allowed load due to Acc5,a limit, add tiny extra to ensure that total maximum torque is not overloaded
-            LimitMatrix[2, 1] = (-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc5a) +
-                Math.Sqrt((-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc5a) * (-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2.0 * RbtDa.Acc5a)) - RbtDa.J0_xy / mass + RbtDa.T5a_acc / (mass * RbtDa.Acc5a))) -
+            LimitMatrix[2, 1] = (-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc5a) +
+                Math.Sqrt((-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc5a) * (-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2.0 * RbtDa.Acc5a)) - RbtDa.J0_xy / mass + RbtDa.T5a_acc / (mass * RbtDa.Acc5a))) -
                 RbtDa.L_tilthus + limitMargin);
 
             //Maximum allowed load due to Acc6, limit, add tiny extra to ensure that total maximum torque is not overloaded
-            LimitMatrix[2, 2] = (-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc6b) +
-                Math.Sqrt((-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc6b) * (-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2.0 * RbtDa.Acc6b)) - RbtDa.J0_xy / mass + RbtDa.T6b_acc / (mass * RbtDa.Acc6b))) +
+            LimitMatrix[2, 2] = (-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc6b) +
+                Math.Sqrt((-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc6b) * (-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2.0 * RbtDa.Acc6b)) - RbtDa.J0_xy / mass + RbtDa.T6b_acc / (mass * RbtDa.Acc6b))) +
                 limitMargin);
 
             //Check if T6b or T6c limit is highest and calculate data accordingly
@@ -532,8 +532,8 @@ namespace RobotCalcPST
                 // This is the quadratic root for the T6c acceleration limit, which gives the
                 // horizontal reach at the 135 degree point. A negative radicand yields NaN, as
                 // above.
-                LimitMatrix[2, 4] = (-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc6c) +
-                    Math.Sqrt((-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc6c) * (-9.81 * Math.Cos(ToRadians(RbtDa.phi5)) / (2.0 * RbtDa.Acc6c)) - RbtDa.J0_xy / mass +
+                LimitMatrix[2, 4] = (-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc6c) +
+                    Math.Sqrt((-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2 * RbtDa.Acc6c) * (-g * Math.Cos(ToRadians(RbtDa.phi5)) / (2.0 * RbtDa.Acc6c)) - RbtDa.J0_xy / mass +
                     RbtDa.T6c_acc / (mass * RbtDa.Acc6c))) + limitMargin);
             }
 

@@ -711,62 +711,62 @@ namespace RobotCalcPZ
             int maxAngle = System.Convert.ToInt16(RbtDa.Max_angle_ax2);
 
             int i;
-            int max = 0;
-            double[] angle3Moment = new double[360]; 
-            double[] angleAngle = new double[360]; 
+            int count = 0;
+            double[] axis2Torques = new double[360]; 
+            double[] angles = new double[360]; 
 
             // Sweeps every whole degree from Min_angle_ax2 to Max_angle_ax2 inclusive. A range of
             // more than 360 degrees would overrun the 360-slot arrays, for example -180 to 180
             // gives 361 steps.
             for(i=minAngle;i<=maxAngle;i++)
             {
-                double r_arm,F_arm,temp3;
-                double angleTemp;
+                double r_arm,F_arm,balancerAngle;
+                double balancerLength;
 
                 r_arm = System.Math.Sqrt( System.Math.Pow(RbtDa.Lx_balance,2) + System.Math.Pow(RbtDa.Lz_balance,2) );
                 // This is the law of cosines. The balancer length is the side opposite the angle
                 // between the arm and the balancer mounting offset, with the mounting direction
                 // taken as Atan(Lx/Lz).
-                angleTemp = System.Math.Sqrt( 	System.Math.Pow(RbtDa.L_uarm,2)+ System.Math.Pow(RbtDa.Lx_balance,2)
+                balancerLength = System.Math.Sqrt( 	System.Math.Pow(RbtDa.L_uarm,2)+ System.Math.Pow(RbtDa.Lx_balance,2)
                               + System.Math.Pow(RbtDa.Lz_balance,2)
                               -2 * RbtDa.L_uarm * r_arm * System.Math.Cos(i * pi / 180 - System.Math.Atan(RbtDa.Lx_balance /RbtDa.Lz_balance)) );
 
                 // This is the law of sines. It gives the angle at the balancer end, so r1 is the
                 // lever arm of the balancer force about axis 2.
-                temp3 = System.Math.Asin(r_arm *System.Math.Sin(i * pi / 180 - System.Math.Atan(RbtDa.Lx_balance /RbtDa.Lz_balance)) / angleTemp);
+                balancerAngle = System.Math.Asin(r_arm *System.Math.Sin(i * pi / 180 - System.Math.Atan(RbtDa.Lx_balance /RbtDa.Lz_balance)) / balancerLength);
                                                
-                double r1 = System.Math.Sin(temp3) * RbtDa.L_uarm;
+                double r1 = System.Math.Sin(balancerAngle) * RbtDa.L_uarm;
                 
                 // The spring force grows linearly from F0 at rest length L0. For example, with F0
                 // = 1000, K = 10 and a length 5 over L0, the force is 1050.
-                F_arm =  RbtDa.F0_balance + RbtDa.Kspring_balance * (angleTemp - RbtDa.L0_balance);
+                F_arm =  RbtDa.F0_balance + RbtDa.Kspring_balance * (balancerLength - RbtDa.L0_balance);
 
                 double T2_Force_Balancing_Device = F_arm * r1;
-                double T2_lowerArm = RbtDa.Cog_x_lowerarm * System.Math.Cos(i * pi/ 180)
+                double lowerArmLever = RbtDa.Cog_x_lowerarm * System.Math.Cos(i * pi/ 180)
                     + RbtDa.Cog_z_lowerarm * System.Math.Sin(i * pi/ 180);
-                double T3_lowerArm = -(T2_lowerArm * RbtDa.Mass_lowerarm * 9.81);
+                double T2_lowerArm = -(lowerArmLever * RbtDa.Mass_lowerarm * 9.81);
                 double r2 = RbtDa.L_uarm * System.Math.Sin(i * pi/ 180);
 
                 double T2_upperArm = -(r2 * RbtDa.Mass_upperarm * 9.81);
-                double T2_handlingWeigt = -(r2 * Mass * 9.81);
+                double T2_handlingWeight = -(r2 * Mass * 9.81);
                 double T2_pz=0;
                 
                 T2_pz = XMoment_2axisPz(RbtDa, RbtLd,i);
     			
                 // The absolute value makes torques in either direction count equally toward the
                 // maximum.
-                angle3Moment[max] = System.Math.Abs(T2_Force_Balancing_Device + T3_lowerArm + T2_upperArm + T2_handlingWeigt + T2_pz); 
-                angleAngle[max] = System.Convert.ToDouble(i);	
-                max++;
+                axis2Torques[count] = System.Math.Abs(T2_Force_Balancing_Device + T2_lowerArm + T2_upperArm + T2_handlingWeight + T2_pz); 
+                angles[count] = i;	
+                count++;
             }
 
-            // Array.Sort with two arrays reorders angleAngle in step with angle3Moment, so each
+            // Array.Sort with two arrays reorders angles in step with axis2Torques, so each
             // angle stays paired with its torque. Only the torque is returned.
-            System.Array.Sort(angle3Moment, angleAngle);						
+            System.Array.Sort(axis2Torques, angles);						
             // Sorting ascends, so the last slot holds the largest absolute axis-2 torque over the
             // swept angles. The arrays always have 360 slots, so slots the sweep did not fill stay
             // 0; with non-negative values they sort first and never hide the peak.
-            return angle3Moment[359];
+            return axis2Torques[359];
         }
 
         public double GetLminPZ(double mass, RobotData RbtDa, RobotLoad RbtLd, bool T6_rating)
