@@ -17,9 +17,9 @@ namespace EllaNex.EvvinexCharts {
 
 		private Graphics g;
 		private Font font;
-		private SolidBrush ab;
-		private Pen gp;
-		private StringFormat cf, rf;
+		private SolidBrush axesBrush;
+		private Pen gridPen;
+		private StringFormat centredFormat, rightFormat;
 		private double MinX, MinY, SX, X0, Y0;
 
 		internal readonly Pen AxesPen;
@@ -37,15 +37,15 @@ namespace EllaNex.EvvinexCharts {
 			RectangleF r = g.VisibleClipBounds;
 			Bounds = Rectangle.FromLTRB((int)r.Left, (int)r.Top, (int)r.Right, (int)r.Bottom);
 			g.FillRectangle(new SolidBrush(back), r);
-			ab = new SolidBrush(axes);
+			axesBrush = new SolidBrush(axes);
 			AxesPen = new Pen(axes);
-			gp = new Pen(axes);
-			gp.DashStyle = DashStyle.Dot;
-			cf = new StringFormat(StringFormatFlags.NoWrap);
-			cf.Alignment = StringAlignment.Center;
-			cf.LineAlignment = StringAlignment.Center;
-			rf = new StringFormat(cf);
-			rf.Alignment = StringAlignment.Far;
+			gridPen = new Pen(axes);
+			gridPen.DashStyle = DashStyle.Dot;
+			centredFormat = new StringFormat(StringFormatFlags.NoWrap);
+			centredFormat.Alignment = StringAlignment.Center;
+			centredFormat.LineAlignment = StringAlignment.Center;
+			rightFormat = new StringFormat(centredFormat);
+			rightFormat.Alignment = StringAlignment.Far;
 		}
 
 
@@ -72,7 +72,7 @@ namespace EllaNex.EvvinexCharts {
 
 		//Draw text centred on (x, y) in the axes colour
 		internal void Label(string text, float x, float y) {
-			g.DrawString(text, font, ab, x, y, cf);
+			g.DrawString(text, font, axesBrush, x, y, centredFormat);
 		}
 
 
@@ -103,7 +103,7 @@ namespace EllaNex.EvvinexCharts {
 		//Both axes with their ticks, grid lines and a value at every third tick
 		internal void XYAxes(bool grid, bool data) {
 			for (int t = AxesOrigin.X - (AxesOrigin.X - GraphOrigin.X) / 20 * 20; t <= GraphExtent.X; t += 20) {
-				if (grid) g.DrawLine(gp, t, GraphOrigin.Y, t, GraphExtent.Y);
+				if (grid) g.DrawLine(gridPen, t, GraphOrigin.Y, t, GraphExtent.Y);
 				g.DrawLine(AxesPen, t, AxesOrigin.Y, t, AxesOrigin.Y + 5);
 				if (data && (t - AxesOrigin.X) / 20 % 3 == 0)
 					Label((X0 + (t - AxesOrigin.X) / SX).ToString("G4"), t, GraphOrigin.Y + 12F);
@@ -116,10 +116,10 @@ namespace EllaNex.EvvinexCharts {
 		//Ticks and grid lines on the value axis, a value at every n-th tick
 		internal void YTicks(bool grid, bool data, int every) {
 			for (int t = AxesOrigin.Y + (GraphOrigin.Y - AxesOrigin.Y) / 20 * 20; t >= GraphExtent.Y; t -= 20) {
-				if (grid) g.DrawLine(gp, GraphOrigin.X, t, GraphExtent.X, t);
+				if (grid) g.DrawLine(gridPen, GraphOrigin.X, t, GraphExtent.X, t);
 				g.DrawLine(AxesPen, AxesOrigin.X - 5, t, AxesOrigin.X, t);
 				if (data && (AxesOrigin.Y - t) / 20 % every == 0)
-					g.DrawString((Y0 + (AxesOrigin.Y - t) / SY).ToString("G4"), font, ab, GraphOrigin.X - 7F, t, rf);
+					g.DrawString((Y0 + (AxesOrigin.Y - t) / SY).ToString("G4"), font, axesBrush, GraphOrigin.X - 7F, t, rightFormat);
 			}
 		}
 

@@ -104,7 +104,7 @@ namespace EllaNex.EvvinexCharts
 			if (data)
 			{
 				float slot = (GraphExtent.X - GraphOrigin.X) / (float)XPoints.Count;
-				float bw = slot * 0.8f / YSeries.Count;
+				float barWidth = slot * 0.8f / YSeries.Count;
 				for (int i = 0; i < XPoints.Count; i++)
 					p.Label(i < CatXPoints.Count ? (string)CatXPoints[i] : "", GraphOrigin.X + (i + 0.5f) * slot, GraphOrigin.Y + 12f);
 				for (int s = 0; s < YSeries.Count; s++)
@@ -118,7 +118,7 @@ namespace EllaNex.EvvinexCharts
 					for (int i = 0; i < bs.Data.Count; i++)
 					{
 						float top = (float)(AxesOrigin.Y - (double)bs.Data[i] * sy);
-						RectangleF bar = new RectangleF(GraphOrigin.X + i * slot + slot * 0.1f + s * bw, Math.Min(top, AxesOrigin.Y), bw, Math.Abs(top - AxesOrigin.Y));
+						RectangleF bar = new RectangleF(GraphOrigin.X + i * slot + slot * 0.1f + s * barWidth, Math.Min(top, AxesOrigin.Y), barWidth, Math.Abs(top - AxesOrigin.Y));
 						g.FillRectangle(new SolidBrush(bs.Color), bar);
 						g.DrawRectangle(p.AxesPen, bar.X, bar.Y, bar.Width, bar.Height);
 					}
