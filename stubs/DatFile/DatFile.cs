@@ -1,4 +1,4 @@
-// Stand-in for the external .dat-file library that 106_RobotCalcPST imports (its document tree,
+// Stand-in for the external .dat-file library that RobotCalcPST imports (its document tree,
 // parser and serializer), which can't be had here. It keeps the node tree and writes it as
 // indented text, one node a line; Parser reads that text back.
 using System;
