@@ -39,7 +39,7 @@ namespace RobotLoad.Tests
 		}
 
 		[Fact]
-		public void ArmloadParsesMetresAndWritesMillimetres()
+		public void ArmloadParsesMetresIntoMillimetresAndWritesTheCogItHolds()
 		{
 			var arm = Armload.Parse("-name \"armload0\"  -mass 370  -mass_centre_x 0.0919 -mass_centre_y 0.0 -mass_centre_z 0.6446");
 			Assert.Equal("armload0", arm.name);
