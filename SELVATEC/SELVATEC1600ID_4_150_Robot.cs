@@ -67,7 +67,9 @@ namespace SELVATEC
             RbtDa.wrist_T5_tilt = 12.1644;
             RbtDa.wrist_T3_tilt = 43.81725998919950;
             RbtDa.wrist_T2a_tilt = 174.29025998919900;
-            RbtDa.wrist_T2b_tilt = 6525.246055525070;
+            // T2b_max less T2b_arm, as wrist_T2a_tilt and wrist_T3_tilt are their maximum less
+            // the arm's own torque.
+            RbtDa.wrist_T2b_tilt = 165.353843505967;
             RbtDa.wrist_Mcent_max = 10.94796;
             RbtDa.wrist_Tacc5_tilt = 30.4035297290656000;
             RbtDa.wrist_Tacc6_tilt = 2.8367376981571300;

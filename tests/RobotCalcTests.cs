@@ -72,6 +72,9 @@ namespace RobotLoad.Tests
 			Assert.Equal(41, rb.GetValuesX().Length);
 			Assert.True(rb.GetValuesX()[0] > 0);
 			Assert.Equal(10, rb.GetRatings().Length);
+			// 4 kg on the 1600ID: axis 2b's torque over its tilted limit, T2b_max less the arm's own torque
+			rb = Calculate("1600ID-4-1.50.rbt", 1, 10, true);
+			Assert.Equal(0.7 * Math.Sin(79 * Math.PI / 180) * 9.81 * 4 / (576.00359317589 - 410.649749669923), rb.GetRatings()[9], 6);
 		}
 
 		[Fact]
