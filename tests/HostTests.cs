@@ -210,7 +210,7 @@ namespace RobotLoad.Tests
 		[Fact]
 		public void CalculateFolderLogsAndSavesReportsWithTheDialogsProjectDetails()
 		{
-			string input = NewFolder(), output = NewFolder(), template = Path.Combine(Application.StartupPath, "Report.xlsx");
+			string input = NewFolder(), output = NewFolder(), template = Path.Combine(Application.StartupPath, "Report.xlsx"), open = CopyOfExample();
 			File.WriteAllText(Path.Combine(input, "cell.rws"), File.ReadAllText(Example)
 				.Replace("file=\"\"", "file=\"" + Path.Combine(OutFolder.Path, "ROBOTS", "1600-10-1.20.rbt") + "\""));
 			var copied = !File.Exists(template);
@@ -229,9 +229,12 @@ namespace RobotLoad.Tests
 							return;
 						((TextBox)Field(dialog, "textBoxInput")).Text = input;
 						((TextBox)Field(dialog, "textBoxOutput")).Text = output;
-						dialog.projectProperties.Engineer = "Kim Lee";
+						dialog.projectProperties.Engineer = "Kim & Lee";
 					};
-					Menu(form, "menuItemCalculate").PerformClick();
+					// an unsaved edit of the open workspace is offered for saving before the run
+					form.OpenMRUFile(open);
+					((ReflectorLib.Reflector)Field(form, "reflector")).ReflectMsg("MSGTYPE_LOAD", File.ReadAllText(open).Replace("Station 10", "Station 20"));
+					Dialogs.Answering(() => Menu(form, "menuItemCalculate").PerformClick(), "OK", "Yes");
 				}, "RobotCalculation", "RobotTreeView", "RobotExcelPrint");
 			}
 			finally
@@ -244,8 +247,9 @@ namespace RobotLoad.Tests
 			Assert.Equal(new[] { "Passed Gripper 4 kg", "NotApproved Gripper with part 25 kg" }, log.Select(c => c[0] + " " + c[3]));
 			var report = Directory.GetFiles(Path.Combine(output, "Passed"), "*.xlsx").Single();
 			using (var book = new ClosedXML.Excel.XLWorkbook(report))
-				Assert.Contains("Kim Lee", book.Worksheets.SelectMany(w => w.CellsUsed()).Select(c => c.GetString()));
+				Assert.Contains("Kim & Lee", book.Worksheets.SelectMany(w => w.CellsUsed()).Select(c => c.GetString()));
 			Assert.Single(Directory.GetFiles(Path.Combine(output, "NotApproved"), "*.xlsx"));
+			Assert.Contains("Station 20", File.ReadAllText(open));
 		}
 
 		[Fact]

@@ -397,6 +397,12 @@ namespace RobotLoad
         /// <param name="consoleWrite">Indicates if results should be written to console</param>
         private void CalculateFactory(String path, String outPath, String logFile, bool printExcel = false, bool saveExcel = true, bool showMessageBox = false, bool consoleWrite = false)
         {
+            // The run loads each workspace over the open one, so unsaved edits are offered for
+            // saving first; Cancel leaves the workspace open and runs nothing.
+            if (!this.RobotLoad_Close())
+            {
+                return;
+            }
             // Output mode is switched only for the batch run. The defaults, message box on,
             // console off and no log file, are restored at the end.
             reflector.ReflectMsg("MSGTYPE_CHANGE_MSG_TYPE", "MSGBOX=" + showMessageBox.ToString());
@@ -535,7 +541,7 @@ namespace RobotLoad
                     if (tagIndex > 0 && tagStartIndex > 0 && tagEndIndex > 0)
                     {
                         String oldXml = xml.Substring(tagIndex, tagEndIndex - tagIndex + 1);
-                        String newXml = String.Format("{0}=\"{1}\"", tag, value);
+                        String newXml = String.Format("{0}=\"{1}\"", tag, System.Security.SecurityElement.Escape(value));
                         // String.Replace changes every identical occurrence of name="Old" in the
                         // document, not only the one on the project element.
                         xml = xml.Replace(oldXml, newXml);
