@@ -116,7 +116,8 @@ namespace RobotLoad.Tests
 			var reflector = new ReflectorLib.Reflector();
 			one.SetReflector(reflector);
 			one.Show();
-			reflector.ReflectMsg("MSGTYPE_LOAD", System.IO.File.ReadAllText(System.IO.Path.Combine(OutFolder.Path, "..", "example", "example.rws")));
+			reflector.ReflectMsg("MSGTYPE_LOAD", System.IO.File.ReadAllText(System.IO.Path.Combine(OutFolder.Path, "..", "example", "example.rws"))
+				.Replace("part 25 kg\" wristdown=\"\"", "part 25 kg\" wristdown=\"20\""));
 			Func<string, Control> field = n => (Control)typeof(RobotLoadPlugIn.OneControl).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(one);
 			var tree = (TreeView)field("treeViewWorkspace");
 			Action<TreeNode> click = n => typeof(RobotLoadPlugIn.OneControl).GetMethod("treeViewWorkspace_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -128,6 +129,18 @@ namespace RobotLoad.Tests
 			Assert.Equal(("Part", "21"), (field("textBoxLoadName").Text, field("textBoxMass").Text));
 			var xml = (System.Xml.XmlDocument)typeof(RobotLoadPlugIn.OneControl).GetField("_XmlDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(one);
 			Assert.Equal("Gripper 4 kg", xml.SelectSingleNode("//loadcase/@name").Value);
+			// showing a locked load case after an unlocked one keeps its lock
+			Assert.Equal("20", xml.SelectSingleNode("//loadcase[2]/@wristdown").Value);
+			// the batch run's selection by tree path
+			reflector.ReflectMsg("MSGTYPE_TREEVIEW_SELECT", "0,0,1");
+			Assert.Equal("Gripper 4 kg", field("textBoxLoadCaseName").Text);
+
+			// a file with a type that cannot be created ends in the error box; the robot stays
+			((OpenFileDialog)typeof(RobotLoadPlugIn.OneControl).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(one)).FileName
+				= System.IO.Path.Combine(OutFolder.Path, "RobotInterface.dll");
+			Assert.StartsWith("Cannot open file RobotInterface.dll", RobotCalcTests.BoxText(() => typeof(RobotLoadPlugIn.OneControl)
+				.GetMethod("buttonRobotBrowse_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(one, new object[] { null, EventArgs.Empty }), "Open", "OK"));
+			Assert.Equal("SELVATEC1600-10/1.2", xml.SelectSingleNode("//robot/@name").Value);
 			one.Dispose();
 		}
 	}

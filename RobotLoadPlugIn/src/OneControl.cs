@@ -310,6 +310,7 @@ namespace RobotLoadPlugIn
                 _reflector.Subscribe(this, "MSGTYPE_LOAD");
                 _reflector.Subscribe(this, "MSGTYPE_CLOSE");
                 _reflector.Subscribe(this, "MSGTYPE_LOADCALCRESULT");
+                _reflector.Subscribe(this, "MSGTYPE_TREEVIEW_SELECT");
             }
         }
 
@@ -320,7 +321,7 @@ namespace RobotLoadPlugIn
         /// <param name="msg"></param>
         public override void OnReflectMsg(string msgType, string msg)
         {
-            // Messages other than the two handled here are ignored, including MSGTYPE_CLOSE.
+            // Messages other than the three handled here are ignored, including MSGTYPE_CLOSE.
             switch (msgType)
             {
                 // A new workspace replaces the whole tree. The first load case of the first
@@ -333,6 +334,19 @@ namespace RobotLoadPlugIn
                     break;
                 case "MSGTYPE_LOADCALCRESULT":
                     PlotChart(msg);
+                    break;
+                // As in RobotTreeView, msg is the index path from the root, e.g. "0,1,2"; the node
+                // it names is reported as a click on it would be. The batch run selects each load
+                // case this way before it calculates.
+                case "MSGTYPE_TREEVIEW_SELECT":
+                    TreeNodeCollection treeNodeCollection = treeViewWorkspace.Nodes;
+                    TreeNode treeNode = null;
+                    foreach (string index in msg.Split(','))
+                    {
+                        treeNode = treeNodeCollection[int.Parse(index)];
+                        treeNodeCollection = treeNode.Nodes;
+                    }
+                    SendNodeMessage(treeNode);
                     break;
                 default:
                     break;
@@ -1589,8 +1603,10 @@ namespace RobotLoadPlugIn
 
             textBoxLoadCaseName.Text
                 = xmlloadCases[int.Parse(tokens[2])].Attributes["name"].Value;
-            // Assigning this text raises textBoxWristDown_TextChanged, which saves the load case
-            // straight away.
+            // The wrist-down handlers save the load case, so they are detached while its stored
+            // values are shown; the lock is set below from the text as it was read.
+            textBoxWristDown.TextChanged -= textBoxWristDown_TextChanged;
+            checkBoxWristdown.CheckedChanged -= checkBoxWristdown_CheckedChanged;
             textBoxWristDown.Text
                 = xmlloadCases[int.Parse(tokens[2])].Attributes["wristdown"].Value;
             // An empty wristdown value means the lock is off. Any other text turns on the lock
@@ -1607,6 +1623,8 @@ namespace RobotLoadPlugIn
                 textBoxWristDown.Visible = false;
                 label22.Visible = false;
             }
+            textBoxWristDown.TextChanged += textBoxWristDown_TextChanged;
+            checkBoxWristdown.CheckedChanged += checkBoxWristdown_CheckedChanged;
 
             _projectSelected = int.Parse(tokens[1]);
             _loadCaseSelected = int.Parse(tokens[2]);
@@ -1923,21 +1941,31 @@ namespace RobotLoadPlugIn
                 XmlNode xmlProj = xmlProject[_projectSelected];
 
                 XmlNode xmlRobot = xmlProj.SelectSingleNode("robot");
-                // The .rbt file is loaded as a .NET assembly into this process.
-                System.Reflection.Assembly robotAssembly = System.Reflection.Assembly.LoadFrom(openFileDialog.FileName);
-
-                Type[] types = robotAssembly.GetTypes();
-                foreach (Type t in types)
+                try
                 {
-                    // Every type in the assembly is instantiated through its parameterless
-                    // constructor. A type without one throws here. If several types are robots,
-                    // the last one found provides the name.
-                    object robotObject = Activator.CreateInstance(t);
-                    if (robotObject is RobotInterface.Robot)
+                    // The .rbt file is loaded as a .NET assembly into this process.
+                    System.Reflection.Assembly robotAssembly = System.Reflection.Assembly.LoadFrom(openFileDialog.FileName);
+
+                    Type[] types = robotAssembly.GetTypes();
+                    foreach (Type t in types)
                     {
-                        RobotInterface.Robot temp = (RobotInterface.Robot)robotObject;
-                        robotName = temp.GetRobotInfo();
+                        // Every type in the assembly is instantiated through its parameterless
+                        // constructor. A type without one throws and ends in the error box below.
+                        // If several types are robots, the last one found provides the name.
+                        object robotObject = Activator.CreateInstance(t);
+                        if (robotObject is RobotInterface.Robot)
+                        {
+                            RobotInterface.Robot temp = (RobotInterface.Robot)robotObject;
+                            robotName = temp.GetRobotInfo();
+                        }
                     }
+                }
+                catch (Exception Ex)
+                {
+                    MessageBox.Show(this,
+                        String.Format("Cannot open file {0}, additional information:\r\n{1}", Path.GetFileName(openFileDialog.FileName), Ex.ToString()), "RobotLoad",
+                        MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    return;
                 }
 
                 // Both the display name and the file path are stored on the project's robot
